@@ -1,0 +1,38 @@
+using Fighter.Characters;
+using Microsoft.Xna.Framework;
+
+namespace Fighter.FighterState.KungFu
+{
+    /// <summary>
+    /// Kung fu punch: a right-fist strike on keyframe 11 that is stopped by a head block.
+    /// </summary>
+    public class Punch: BasePunch
+    {
+        public Punch(BasicCharacter f): base(f) {}
+
+        public override CharacterState PrimaryBlock
+        {
+            get { return CharacterState.HeadBlock; }
+        }
+
+        public override int AttackFrame
+        {
+            get { return 11; }
+        }
+
+        /// <summary>
+        /// Only the enemy's head can be hit; a torso-only overlap counts as a miss.
+        /// </summary>
+        protected override bool IsTargetHit(out string hitPart, out string attackPart)
+        {
+            hitPart = string.Empty;
+            attackPart = "right_fist";
+            if (Framework.Collision.Intersects(owner, "right_fist", owner.Enemy, "head"))
+            {
+                hitPart = "head";
+                return true;
+            }
+            return false;
+        }
+    }
+}

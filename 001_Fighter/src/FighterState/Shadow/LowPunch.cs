@@ -1,0 +1,135 @@
+using Fighter.FighterState;
+using Fighter.Characters;
+using Microsoft.Xna.Framework;
+using Fighter.Framework;
+using Microsoft.Xna.Framework.Audio;
+using Microsoft.Xna.Framework.Graphics;
+
+namespace Fighter.FighterState.Shadow
+{
+    /// <summary>
+    /// Two-strike sword move with strikes at keyframes 29 and 78. It mirrors HighPunch, with the
+    /// same once-per-strike flags.
+    /// </summary>
+    public class LowPunch : BaseLowPunch
+    {
+        bool rightApplied = false;
+        bool leftApplied = false;
+        public bool firstSound = false;
+        public bool secondSound = false;
+
+        /// <summary>
+        /// Both frames must be reached for IsApplied to become true.
+        /// </summary>
+        const int firstFrame = 29;
+        const int secondFrame = 78;
+
+        public LowPunch( BasicCharacter f )
+        : base(f)
+        {
+        }
+        public override CharacterState PrimaryBlock
+        {
+            get { return CharacterState.LowBlock; }
+        }
+
+        /// <summary>
+        /// Reports the later strike frame, 78, as the attack frame.
+        /// </summary>
+        public override int AttackFrame
+        {
+            get
+            {
+                return secondFrame;
+            }
+        }
+
+        public override bool IsApplied
+        {
+            get { return rightApplied && leftApplied; }
+        }
+
+        public override void Run()
+        {
+            // Resets the per-swing flags after the base start-up.
+            base.Run();
+            this.rightApplied = false;
+            this.leftApplied = false;
+            this.firstSound = false;
+            this.secondSound = false;
+        }
+
+        protected override void SetApplied()
+        {
+            if (owner.CurrentKeyframe == firstFrame)
+            {
+                leftApplied = true;
+            }
+            if (owner.CurrentKeyframe == secondFrame)
+            {
+                rightApplied = true;
+            }
+        }
+
+        protected override bool IsSoundPlayed()
+        {
+            return (firstSound && secondSound);
+        }
+        protected override void SetSoundPlayed()
+        {
+            if (owner.CurrentKeyframe == firstFrame)
+            {
+                firstSound = true;
+            }
+            if (owner.CurrentKeyframe == secondFrame)
+            {
+                secondSound = true;
+            }
+        }
+
+
+
+        protected override bool IsAttackFrame()
+        {
+            return (owner.CurrentKeyframe == firstFrame || owner.CurrentKeyframe == secondFrame);            
+        }
+        /// <summary>
+        /// The enemy's up_torso region is checked first, then torso. The reported hitPart labels
+        /// are the ones assigned below.
+        /// </summary>
+        protected override bool IsTargetHit(out string hitPart, out string attackPart)
+        {
+            hitPart = string.Empty;
+            attackPart = "sword";
+            // The leftApplied flag limits the first strike to one hit.
+            if (owner.CurrentKeyframe == firstFrame && !leftApplied )
+            {
+                if (Collision.Intersects(owner, attackPart, owner.Enemy, "up_torso"))
+                {
+                    hitPart = "head";
+                    return true;
+                }
+                else if (Collision.Intersects(owner, attackPart, owner.Enemy, "torso"))
+                {
+                    hitPart = "up_torso";
+                    return true;
+                }
+            }
+            // The rightApplied flag limits the second strike to one hit.
+            if (owner.CurrentKeyframe == secondFrame && !rightApplied )
+            {
+                if (Collision.Intersects(owner, attackPart, owner.Enemy, "up_torso"))
+                {
+                    hitPart = "head";
+                    return true;
+                }
+                else if (Collision.Intersects(owner, attackPart, owner.Enemy, "torso"))
+                {
+                    hitPart = "up_torso";
+                    return true;
+                }
+            }
+            return false;        
+        }
+    }
+}

@@ -1,0 +1,60 @@
+using Android.Content.Res;
+using Android.Util;
+using Fighter.Framework;
+using Microsoft.Xna.Framework;
+using Microsoft.Xna.Framework.Content;
+using Microsoft.Xna.Framework.Audio;
+using Microsoft.Xna.Framework.Input.Touch;
+using Microsoft.Xna.Framework.Graphics;
+using Microsoft.Xna.Framework.Storage;
+using System;
+using Android.App;
+using Android.Content;
+using Android.OS;
+using Android.Views;
+using Android.Widget;
+using Android.Views.InputMethods;
+using Android.Net;
+using Java.Net;
+using Android.Content.PM;
+using Java.IO;
+namespace Fighter.Screens.Buttons
+{
+    /// <summary>
+    /// Opens a store page from the main menu.
+    /// </summary>
+    internal class MoreButton : BaseButton
+    {
+        public MoreButton(Texture2D t, Vector2 p)
+            : base(t, null, p, null, null) {
+            enabled = true;
+        }
+
+        public override bool OnEvent(TouchLocation gesture) {
+            if (IsInRange(gesture)) {
+                PromptMore();
+                return true;
+            }
+            return false;
+        }
+
+        private void PromptMore() {
+            // Only acts in MainMenu, so a touch on another screen is consumed but does nothing.
+            if (StateController.GetState() == GameState.MainMenu) {
+                try {
+                    // Touches are released and the state is moved to Dialog before leaving the
+                    // game, so the press is not replayed on return.
+                    TouchPanel.ReleaseAllTouches();
+                    StateController.SetState(Framework.GameState.Dialog);
+                    Intent intent = null;
+                    // The market: scheme needs a store app to handle it; any exception from the
+                    // start is swallowed and the state stays Dialog.
+                    intent = new Intent(Intent.ActionView, Android.Net.Uri.Parse("market://details?id=com.selterex.submarine"));
+                    MainGame.GetActivity().StartActivity(intent);
+                }
+                catch(Exception) {                    
+                }
+            }
+        }
+	}
+}
