@@ -1,18 +1,13 @@
 using System;
-using System.Runtime.Remoting;
 using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Audio;
 using Microsoft.Xna.Framework.Content;
-using Microsoft.Xna.Framework.GamerServices;
 using Microsoft.Xna.Framework.Graphics;
 using Microsoft.Xna.Framework.Input;
 using Microsoft.Xna.Framework.Media;
 using Android.App;
 using Android.Content;
 using Android.OS;
-using Android.Util;
-using Android.Views;
-using Android.Widget;
 using Android.Net;
 using File = System.IO.File;
 using FileMode = System.IO.FileMode;
@@ -59,10 +54,10 @@ namespace KungFuLegend
 			g = new Game1();
 			// The game window becomes the content view before Run starts the loop.
 			SetContentView (g.Window);
-			g.Run ();
-			// The ad listener is attached only after the game is running, so state changes made
-			// during startup reach no listener.
+			// The ad listener is attached before Run, which blocks until the game exits, so it
+			// hears every state change from startup on.
 			StateController.SetListener(new AdListener(this));
+			g.Run ();
 		}
 		
 		protected override void OnPause ()

@@ -2,7 +2,6 @@ using System;
 using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Audio;
 using Microsoft.Xna.Framework.Content;
-using Microsoft.Xna.Framework.GamerServices;
 using Microsoft.Xna.Framework.Graphics;
 using Microsoft.Xna.Framework.Input;
 using Microsoft.Xna.Framework.Media;
@@ -31,7 +30,7 @@ namespace KungFuLegend
     	
 		public void OnStateChange (GameState s)
 		{
-			if (s == GameState.GAMEOVER){
+			if (s == GameState.LevelFailed){
 					// lastDisplayTime starts at DateTime.MinValue, so the first game over always
 					// passes this check.
 					if(DateTime.Now.Subtract(lastDisplayTime).TotalSeconds > 240){
@@ -96,9 +95,9 @@ namespace KungFuLegend
             base.OnActivated(sender, args);
             // Coming back from pause sends the player to the menu, but only once a graphics device
             // exists.
-            if (Painter.GetInstance().GraphicsDevice != null && StateController.GetState() == GameState.PAUSED)
+            if (Painter.GetInstance().GraphicsDevice != null && StateController.GetState() == GameState.Dialog)
             {
-                StateController.SetState(GameState.MENU);
+                StateController.SetState(GameState.Menu);
             }
         }
 

@@ -2,7 +2,6 @@ using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Content;
 using Microsoft.Xna.Framework.Graphics;
 
-using Fighter.Control;
 using Fighter.FighterState;
 using Fighter.Framework;
 
@@ -20,7 +19,7 @@ namespace Fighter.Characters {
         /// the base set them.
         /// </summary>
         public Karate(ContentManager content, bool r) : base(content, r) {
-            this.states[CharacterState.Punch] = new Fighter.Karate.Punch(this);
+            this.states[CharacterState.Punch] = new FighterState.Karate.Punch(this);
             this.states[CharacterState.HighPunch] = new FighterState.Karate.HighPunch(this);
             this.states[CharacterState.ForwardPunch] = new FighterState.Karate.ForwardPunch(this);
             this.states[CharacterState.LowPunch] = new FighterState.Karate.LowPunch(this);

@@ -2,7 +2,6 @@ using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Graphics;
 using Microsoft.Xna.Framework.Content;
 
-using Fighter.Control;
 using Fighter.FighterState;
 using Fighter.Framework;
 

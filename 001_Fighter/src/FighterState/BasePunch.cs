@@ -139,6 +139,20 @@ namespace Fighter.FighterState
         }
 
         /// <summary>
+        /// The given part strikes the enemy's head or, failing that, its upper torso.
+        /// </summary>
+        protected bool IsHit(string part, out string hitPart, out string attackPart)
+        {
+            attackPart = part;
+            hitPart = string.Empty;
+            if (Collision.Intersects(owner, part, owner.Enemy, "head"))
+                hitPart = "head";
+            else if (Collision.Intersects(owner, part, owner.Enemy, "up_torso"))
+                hitPart = "up_torso";
+            return hitPart != string.Empty;
+        }
+
+        /// <summary>
         /// A block counts only when the enemy faces this fighter and the block matches the struck
         /// part; low block never matches here.
         /// </summary>
@@ -291,7 +305,7 @@ namespace Fighter.FighterState
 
         private static bool HasWeapon(BasicFighter b)
         {
-            return b is Katana || b is Dragon || b is Samurai;
+            return b is Characters.Katana || b is Characters.Dragon || b is Characters.Samurai;
         }
 
         /// <summary>

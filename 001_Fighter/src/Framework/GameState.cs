@@ -19,6 +19,7 @@ namespace Fighter.Framework
         Dialog = 11,
         GameComplete = 12,
         PreparingStart = 13,
-        Training = 14
+        Training = 14,
+        None = 15
     }
 }

@@ -2,7 +2,6 @@ using System;
 using Fighter;
 using Fighter.Indicators;
 using Fighter.Screens;
-using Fighter.Screens.Dialogues;
 using AndroidDemina;
 
 namespace Fighter.Framework

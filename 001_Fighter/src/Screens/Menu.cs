@@ -144,9 +144,9 @@ namespace Fighter.Screens
 
 
         public override void UpdateInput() {
-            // Input is taken only in the Select state. This stops buttons firing while a dialog or
+            // Input is taken only in the Menu state. This stops buttons firing while a dialog or
             // other state is active.
-            if (StateController.GetState() == GameState.Select)
+            if (StateController.GetState() == GameState.Menu)
             {
                 // The loop runs over buttons, so the fixed buttons get each touch again once per
                 // level button. The first handler that returns true ends the method.

@@ -2,7 +2,6 @@ using CoreFighterLibrary.Controls.Button;
 using Fighter.Characters;
 using Fighter.Controls;
 using Fighter.Efects;
-using Fighter.Fights;
 using Fighter.Framework;
 using Fighter.Indicators;
 using Fighter.Screens.Buttons;

@@ -1,7 +1,6 @@
 using Microsoft.Xna.Framework;
 using Fighter.Characters;
 using Fighter.Framework;
-using Fighter.Animation;
 
 namespace Fighter.FighterState.MixFight
 {

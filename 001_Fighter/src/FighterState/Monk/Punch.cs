@@ -1,6 +1,5 @@
 using Microsoft.Xna.Framework;
 using Fighter.Characters;
-using Fighter.Animation;
 using Fighter.Framework;
 
 namespace Fighter.FighterState.Monk

@@ -1,5 +1,4 @@
 using Microsoft.Xna.Framework;
-using Fighter.Sounds;
 using Fighter.Framework;
 using Fighter.Characters;
 

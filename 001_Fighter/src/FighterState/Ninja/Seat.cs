@@ -1,7 +1,5 @@
 using Microsoft.Xna.Framework;
 using Fighter.Characters;
-using Fighter.Animation;
-using Fighter.Sounds;
 
 namespace Fighter.FighterState.Ninja
 {

@@ -1,6 +1,5 @@
 using Fighter.Characters;
 using Fighter.FighterState;
-using Fighter.Animation;
 
 namespace Fighter.FighterState.Red
 {

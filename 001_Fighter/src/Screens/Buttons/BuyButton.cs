@@ -34,7 +34,7 @@ namespace Fighter.Screens.Buttons
         private void PromptBuy() {
             // Works only from the menu state. It switches to Dialog first, so other menu input
             // stops while the store is open.
-            if (StateController.GetState() == GameState.Select)
+            if (StateController.GetState() == GameState.Menu)
             {
                 try
                 {

@@ -1,5 +1,4 @@
 using Android.Content.Res;
-using Android.Util;
 using Fighter.Characters;
 using Fighter.Framework;
 using Microsoft.Xna.Framework;
@@ -7,7 +6,6 @@ using Microsoft.Xna.Framework.Content;
 using Microsoft.Xna.Framework.Audio;
 using Microsoft.Xna.Framework.Input.Touch;
 using Microsoft.Xna.Framework.Graphics;
-using Microsoft.Xna.Framework.Storage;
 
 namespace Fighter.Screens.Buttons
 {

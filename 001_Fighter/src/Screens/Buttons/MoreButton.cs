@@ -1,23 +1,16 @@
 using Android.Content.Res;
-using Android.Util;
 using Fighter.Framework;
 using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Content;
 using Microsoft.Xna.Framework.Audio;
 using Microsoft.Xna.Framework.Input.Touch;
 using Microsoft.Xna.Framework.Graphics;
-using Microsoft.Xna.Framework.Storage;
 using System;
 using Android.App;
 using Android.Content;
 using Android.OS;
-using Android.Views;
-using Android.Widget;
-using Android.Views.InputMethods;
 using Android.Net;
-using Java.Net;
 using Android.Content.PM;
-using Java.IO;
 namespace Fighter.Screens.Buttons
 {
     /// <summary>
@@ -39,8 +32,8 @@ namespace Fighter.Screens.Buttons
         }
 
         private void PromptMore() {
-            // Only acts in MainMenu, so a touch on another screen is consumed but does nothing.
-            if (StateController.GetState() == GameState.MainMenu) {
+            // Only acts in Menu, so a touch on another screen is consumed but does nothing.
+            if (StateController.GetState() == GameState.Menu) {
                 try {
                     // Touches are released and the state is moved to Dialog before leaving the
                     // game, so the press is not replayed on return.

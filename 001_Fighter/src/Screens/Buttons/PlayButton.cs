@@ -1,12 +1,11 @@
 using Android.Content.Res;
-using Android.Util;
+using Fighter.Characters;
 using Fighter.Framework;
 using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Content;
 using Microsoft.Xna.Framework.Audio;
 using Microsoft.Xna.Framework.Input.Touch;
 using Microsoft.Xna.Framework.Graphics;
-using Microsoft.Xna.Framework.Storage;
 
 namespace Fighter.Screens.Buttons
 {
@@ -31,11 +30,11 @@ namespace Fighter.Screens.Buttons
         }
 
         /// <summary>
-        /// The two checks run in sequence on purpose. From MainMenu the state first becomes Select,
+        /// The two checks run in sequence on purpose. From Menu the state first becomes Select,
         /// and then the second block runs in the same call.
         /// </summary>
         protected void ChangeState() {
-            if (StateController.GetState() == GameState.MainMenu)
+            if (StateController.GetState() == GameState.Menu)
             {
                 StateController.SetState(GameState.Select);
             }

@@ -1,12 +1,10 @@
 using Android.Content.Res;
-using Android.Util;
 using Fighter.Framework;
 using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Content;
 using Microsoft.Xna.Framework.Audio;
 using Microsoft.Xna.Framework.Input.Touch;
 using Microsoft.Xna.Framework.Graphics;
-using Microsoft.Xna.Framework.Storage;
 
 namespace Fighter.Screens.Buttons
 {
