@@ -1,0 +1,17 @@
+using Fighter.Characters;
+
+namespace Fighter.FighterState.ShaoLin
+{
+    /// <summary>
+    /// ShaoLin high punch: a right-foot high kick on the base keyframe 25.
+    /// </summary>
+    public class HighPunch : BaseHighPunch
+    {
+        public HighPunch(BasicCharacter f) : base(f) { }
+
+        protected override bool IsTargetHit(out string hitPart, out string attackPart)
+        {
+            return IsHit("right_foot", out hitPart, out attackPart);
+        }
+    }
+}
