@@ -56,7 +56,7 @@ namespace Demina
         /// </summary>
         public int CurrentKeyframe
         {
-            get { return currentAnimation == null ? 0 : (int)Frame(animations[currentAnimation]); }
+            get { return currentAnimation == null ? 0 : (int)Frame(animations[currentAnimation], ticks); }
         }
 
         public bool IsLastFrame
@@ -143,7 +143,7 @@ namespace Demina
             }
             Animation animation = animations[currentAnimation];
             ticks += gameTime.ElapsedGameTime.Ticks;
-            double frame = Frame(animation);
+            double frame = Frame(animation, ticks);
             Pose(animation, frame);
             return !animation.Loop && frame >= animation.EndFrame;
         }
@@ -161,22 +161,20 @@ namespace Demina
         }
 
         /// <summary>
-        /// Draws the named animation as it plays when it is the current one, else its first keyframe.
+        /// Draws the named animation as it plays by the clock, whatever the player's own animation is.
         /// </summary>
         public void DrawAnimation(string name, SpriteBatch spriteBatch, Vector2 position, Color color, Vector2 scale, Matrix screenScale)
         {
-            if (name == currentAnimation && transitionTarget == null)
-            {
-                Draw(spriteBatch, position, false, false, 0, color, scale, screenScale);
-                return;
-            }
             Animation animation = animations[name];
-            Keyframe first = animation.Keyframes[0];
-            BoneTransformation[] pose = World(first, LocalPositions(first), LocalRotations(first));
-            DrawBones(spriteBatch, animation, first, pose, position, first.FlipHorizontally, first.FlipVertically, 0, color, scale, screenScale);
+            int k;
+            Vector2[] p;
+            float[] r;
+            BoneTransformation[] pose = Pose(animation, Frame(animation, Environment.TickCount64 * TimeSpan.TicksPerMillisecond), out k, out p, out r);
+            Keyframe keyframe = animation.Keyframes[k];
+            DrawBones(spriteBatch, animation, keyframe, pose, position, keyframe.FlipHorizontally, keyframe.FlipVertically, 0, color, scale, screenScale);
         }
 
-        private double Frame(Animation animation)
+        private static double Frame(Animation animation, long ticks)
         {
             double frame = ticks * (double)animation.FrameRate / TimeSpan.TicksPerSecond;
             if (animation.Loop && animation.EndFrame > 0)
@@ -188,12 +186,20 @@ namespace Demina
 
         private void Pose(Animation animation, double frame)
         {
-            int k = 0;
+            BoneTransformations = Pose(animation, frame, out currentKeyframeIndex, out positions, out rotations);
+        }
+
+        /// <summary>
+        /// The pose at a frame: between the keyframes around it, each bone's position and rotation
+        /// go linearly from one to the next.
+        /// </summary>
+        private static BoneTransformation[] Pose(Animation animation, double frame, out int k, out Vector2[] positions, out float[] rotations)
+        {
+            k = 0;
             while (k + 1 < animation.Keyframes.Count && animation.Keyframes[k + 1].FrameNumber <= frame)
             {
                 k++;
             }
-            currentKeyframeIndex = k;
             Keyframe a = animation.Keyframes[k];
             positions = LocalPositions(a);
             rotations = LocalRotations(a);
@@ -203,7 +209,7 @@ namespace Demina
                 float t = (float)((frame - a.FrameNumber) / (b.FrameNumber - a.FrameNumber));
                 Lerp(positions, rotations, LocalPositions(b), LocalRotations(b), t);
             }
-            BoneTransformations = World(a, positions, rotations);
+            return World(a, positions, rotations);
         }
 
         private void Blend(float t)
