@@ -17,7 +17,7 @@ namespace Android.App
         /// <summary>
         /// Folder of the preference files; the environment variable KUNGFU_PREFS_DIR points elsewhere.
         /// </summary>
-        public static string PreferencesFolder
+        private static string PreferencesFolder
         {
             get
             {

@@ -78,14 +78,33 @@ namespace Fighter.FighterState
         }
 
         /// <summary>
-        /// While moving sideways any keyframe from 27 to 38 can land the kick; once stopped only
-        /// keyframe 27 counts. The applied flag still limits it to one hit.
+        /// While moving sideways any keyframe from FirstAttackFrame to LastAttackFrame can land the
+        /// kick; once stopped only FirstAttackFrame counts. The applied flag still limits it to one hit.
         /// </summary>
         protected override bool IsAttackFrame()
         {
             if ((double)owner.XSpeed != 0.0)
-                return owner.CurrentKeyframe >= 27 && owner.CurrentKeyframe <= 38;
-            return owner.CurrentKeyframe == 27;
+                return owner.CurrentKeyframe >= FirstAttackFrame && owner.CurrentKeyframe <= LastAttackFrame;
+            return owner.CurrentKeyframe == FirstAttackFrame;
+        }
+
+        /// <summary>
+        /// First and last keyframe of the window in which a moving kick can land.
+        /// </summary>
+        protected virtual int FirstAttackFrame
+        {
+            get
+            {
+                return 27;
+            }
+        }
+
+        protected virtual int LastAttackFrame
+        {
+            get
+            {
+                return 38;
+            }
         }
 
         /// <summary>

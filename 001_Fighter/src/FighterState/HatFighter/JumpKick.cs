@@ -10,16 +10,14 @@ namespace Fighter.FighterState.HatFighter
     {
         public JumpKick(BasicFighter f) : base(f) { }
 
-        /// <summary>
-        /// While XSpeed is non-zero the kick is live on keyframes 25 to 38. Once XSpeed is zero,
-        /// only keyframe 25 counts.
-        /// </summary>
-        protected override bool IsAttackFrame()
+        protected override int FirstAttackFrame
         {
-            if (owner.XSpeed != 0)
-                return owner.CurrentKeyframe >= 25 && owner.CurrentKeyframe <= 38;
-            else
-                return owner.CurrentKeyframe == 25;
+            get { return 25; }
+        }
+
+        protected override int LastAttackFrame
+        {
+            get { return 38; }
         }
 
         protected override bool IsTargetHit(out string hitPart, out string attackPart)

@@ -11,16 +11,14 @@ namespace Fighter.FighterState.Katana
     {
         public JumpKick(BasicFighter f) : base(f) { }
 
-        /// <summary>
-        /// While XSpeed is non-zero the cut is live on keyframes 22 to 39. Once XSpeed is zero,
-        /// only keyframe 22 counts.
-        /// </summary>
-        protected override bool IsAttackFrame()
+        protected override int FirstAttackFrame
         {
-            if (owner.XSpeed != 0)
-                return owner.CurrentKeyframe >= 22 && owner.CurrentKeyframe <= 39;
-            else
-                return owner.CurrentKeyframe == 22;
+            get { return 22; }
+        }
+
+        protected override int LastAttackFrame
+        {
+            get { return 39; }
         }
 
         protected override bool IsTargetHit(out string hitPart, out string attackPart)

@@ -11,23 +11,19 @@ namespace Fighter.FighterState.RedBelt
   {
     public JumpKick(BasicFighter f) : base(f) { }
 
-    /// <summary>
-    /// While moving sideways, keyframes 25 to 39 inclusive can land. Standing still, only keyframe
-    /// 25 counts.
-    /// </summary>
-    protected override bool IsAttackFrame()
+    protected override int FirstAttackFrame
     {
-      if ((owner.XSpeed != 0))
-      {
-        return ((owner.CurrentKeyframe >= 25) && (!(owner.CurrentKeyframe > 39)));
-      }
+      get { return 25; }
+    }
 
-      return owner.CurrentKeyframe == 25;
+    protected override int LastAttackFrame
+    {
+      get { return 39; }
     }
 
     protected override bool IsTargetHit(out string hitPart, out string attackPart)
     {
-        return IsHit("right_foot", out hitPart, out attackPart);
+      return IsHit("right_foot", out hitPart, out attackPart);
     }
   }
 }

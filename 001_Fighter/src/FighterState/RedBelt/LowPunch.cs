@@ -37,7 +37,7 @@ namespace Fighter.FighterState.RedBelt
 
     protected override bool IsTargetHit(out string hitPart, out string attackPart)
     {
-        return IsHit("right_foot", out hitPart, out attackPart);
+      return IsHit("right_foot", out hitPart, out attackPart);
     }
   }
 }

@@ -11,16 +11,14 @@ namespace Fighter.FighterState.Sumo
     {
         public JumpKick(BasicFighter f) : base(f) { }
 
-        /// <summary>
-        /// While XSpeed is non-zero the kick is live on keyframes 10 to 16. Once XSpeed is zero,
-        /// only keyframe 10 counts.
-        /// </summary>
-        protected override bool IsAttackFrame()
+        protected override int FirstAttackFrame
         {
-            if (owner.XSpeed != 0)
-                return owner.CurrentKeyframe >= 10 && owner.CurrentKeyframe <= 16;
-            else
-                return owner.CurrentKeyframe == 10;
+            get { return 10; }
+        }
+
+        protected override int LastAttackFrame
+        {
+            get { return 16; }
         }
 
         protected override bool IsTargetHit(out string hitPart, out string attackPart)
