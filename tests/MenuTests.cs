@@ -51,14 +51,23 @@ namespace Tests
         }
 
         [Fact]
-        public void StartOpensSelectAtTheLastUnlockedLevel()
+        public void StartOpensSelectAtTheLastUnlockedLevelAndPlayFightsIt()
         {
             fixture.Run(() =>
             {
+                PersistedState.SetLastUnlocked(2);
                 StateController.SetState(GameState.Menu);
                 TouchMenu(700, 420);
                 Assert.Equal(GameState.Select, StateController.GetState());
-                Assert.Same(Level.GetLevel(PersistedState.GetLastUnlocked()), MainGame.GetInstance().GetCurrentLevel());
+                Assert.Same(Level.GetLevel(2), MainGame.GetInstance().GetCurrentLevel());
+                Thread.Sleep(300);
+                GameFixture.Touch(600, 420);
+                SelectPlayerScreen.GetInstance().UpdateInput();
+                Assert.Equal(GameState.PreparingStart, StateController.GetState());
+                Assert.Same(Level.GetLevel(2), MainGame.GetInstance().GetCurrentLevel());
+                PersistedState.SetLastUnlocked(1);
+                Level.SelectNextLevel(1);
+                StateController.SetState(GameState.Menu);
             });
         }
 

@@ -21,6 +21,7 @@ namespace Fighter.Screens.Buttons
                 // buttons ready.
                 SelectPlayerScreen.GetInstance().Init();
                 MainGame.GetInstance().SetCurrentLevel(Level.GetLevel(PersistedState.GetLastUnlocked()));
+                Level.SelectNextLevel(PersistedState.GetLastUnlocked());
                 StateController.SetState(GameState.Select);
                 return true;
             }
