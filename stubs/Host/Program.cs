@@ -7,6 +7,7 @@ using System.Linq;
 using System.Reflection;
 using Android.App;
 using Microsoft.Xna.Framework;
+using Microsoft.Xna.Framework.Graphics;
 using Microsoft.Xna.Framework.Input;
 using Microsoft.Xna.Framework.Input.Touch;
 
@@ -32,6 +33,10 @@ namespace Host
         private static void Attach(AndroidGameActivity activity, GameWindow window)
         {
             var game = (Game)typeof(Game).GetProperty("Instance", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
+            // As on Android, the back buffer is the screen's size; the game scales its 800x480 layout to it.
+            var graphics = (GraphicsDeviceManager)game.Services.GetService(typeof(IGraphicsDeviceManager));
+            graphics.PreferredBackBufferWidth = GraphicsAdapter.DefaultAdapter.CurrentDisplayMode.Width;
+            graphics.PreferredBackBufferHeight = GraphicsAdapter.DefaultAdapter.CurrentDisplayMode.Height;
             game.Components.Add(new MouseTouches(game));
             game.Deactivated += (sender, args) => Call(activity, "OnPause", null);
         }
