@@ -1,3 +1,4 @@
+using System.Threading;
 using Fighter.Characters;
 using Fighter.FighterState;
 using Fighter.Framework;
@@ -49,6 +50,21 @@ namespace Tests
         }
 
         [Fact]
+        public void AComboCountsTheNewestQuickHitsAfterASlowOne()
+        {
+            fixture.Run(() =>
+            {
+                Level level = GameFixture.Fight(CharacterType.Karate, 1);
+                level.Enemy.Damage(2, 0);
+                Thread.Sleep(1600);
+                level.Enemy.Damage(2, 0);
+                level.Enemy.Damage(2, 0);
+                // 20 - 2 - 2 - 2, less the combo of the last two: (2 + 2) / 4.
+                Assert.Equal(13, level.Enemy.OutLevel);
+            });
+        }
+
+        [Fact]
         public void TwoLostRoundsFailTheLevelAndTwoWonCompleteItWithStarsAndTheNextLevelUnlocked()
         {
             fixture.Run(() =>
@@ -71,7 +87,18 @@ namespace Tests
                 Assert.Equal(2, PersistedState.GetLastUnlocked());
                 Assert.Equal(2, Level.GetNextLevel());
 
+                // Play starts the level through PreparingStart: the earlier knockout is gone and
+                // hard mode earns all five stars.
                 BasicFighter.easyMode = false;
+                StateController.SetState(GameState.PreparingStart);
+                for (int i = 0; i < 100 && StateController.GetState() == GameState.PreparingStart; i++)
+                {
+                    fixture.Game.RunOneFrame();
+                }
+                level.WinRound();
+                level.WinRound();
+                Assert.Equal(5, LevelStats.GetStars(1));
+
                 PersistedState.SaveKey("levelstats1", 0);
                 PersistedState.SetLastUnlocked(1);
                 PersistedState.SaveState();

@@ -49,19 +49,19 @@ namespace Fighter.Characters
         }
 
         /// <summary>
-        /// Two-hit combo: the first two kept hits must be less than 800 ms apart. The bonus is
+        /// Two-hit combo: the last two hits must be less than 800 ms apart. The bonus is
         /// their sum divided by 4, so hits of 5 and 6 give 2.75.
         /// </summary>
         public float GetCombo2()
         {
-            // These checks compare the oldest kept hits, not the newest ones, so after trimming
-            // the window moves along.
-            if (strikes.Count >= 2)
+            // These checks compare the newest hits, so the combo that the last hit closes counts.
+            int n = strikes.Count;
+            if (n >= 2)
             {
-                if ((strikes[1].time.Subtract(strikes[0].time)).TotalMilliseconds < 800 && !strikes[1].used)
+                if ((strikes[n - 1].time.Subtract(strikes[n - 2].time)).TotalMilliseconds < 800 && !strikes[n - 1].used)
                 {
-                    strikes[1].used = true;
-                    return ((strikes[1].val + strikes[0].val) / 4f);
+                    strikes[n - 1].used = true;
+                    return ((strikes[n - 1].val + strikes[n - 2].val) / 4f);
                 }
                 
 
@@ -75,13 +75,14 @@ namespace Fighter.Characters
         /// </summary>
         public float GetCombo3()
         {
-            if (strikes.Count >= 3)
+            int n = strikes.Count;
+            if (n >= 3)
             {
 
-                if ((strikes[2].time.Subtract(strikes[0].time)).TotalMilliseconds < 1500 && !strikes[2].used)
+                if ((strikes[n - 1].time.Subtract(strikes[n - 3].time)).TotalMilliseconds < 1500 && !strikes[n - 1].used)
                 {
-                    strikes[2].used = true;
-                    return ((strikes[2].val + strikes[1].val + strikes[0].val) / 3f);
+                    strikes[n - 1].used = true;
+                    return ((strikes[n - 1].val + strikes[n - 2].val + strikes[n - 3].val) / 3f);
                 }
             }
 

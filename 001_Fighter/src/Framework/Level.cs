@@ -553,14 +553,16 @@ namespace Fighter.Framework
         }
 
         /// <summary>
-        /// A version of Start spread over frames. Unlike Start, it leaves the knockouts and
-        /// difficulty untouched.
+        /// A version of Start spread over frames; like Start, it clears the knockouts and captures
+        /// the difficulty.
         /// </summary>
         public void StartAsync(GameTime gt)
         {
             currentRound = 1;
             roundsWin = 0;
             roundsLost = 0;
+            numberOfKnockouts = 0;
+            hardMode = BasicFighter.easyMode == false;
             BeginRoundStep(gt);
         }
 
