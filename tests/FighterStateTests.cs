@@ -1,3 +1,4 @@
+using System;
 using System.Collections.Generic;
 using System.Linq;
 using Fighter.Characters;
@@ -71,6 +72,116 @@ namespace Tests
                     Drive(f, CharacterCommand.Hit, CharacterState.Hit);
                     Drive(f, CharacterCommand.Out, CharacterState.Out);
                 }
+            });
+        }
+
+        /// <summary>
+        /// Starts a fight with the attacker as player one at x 300, facing a fresh Karate as its
+        /// enemy, and returns the Karate.
+        /// </summary>
+        private static BasicCharacter Victim(CharacterType attacker)
+        {
+            GameFixture.Fight(attacker, 1);
+            BasicCharacter p = MainGame.GetInstance().GetPlayer1();
+            BasicCharacter victim = BasicCharacter.CreateByType(CharacterType.Karate);
+            victim.SetEnemy(p);
+            p.SetEnemy(victim);
+            victim.Reset();
+            Place(p, 300, false);
+            return victim;
+        }
+
+        /// <summary>
+        /// The Karate holds the guard command the given distance in front of the attacker, who
+        /// plays the move with updates of half a frame, so each keyframe is held for two updates.
+        /// Returns the number of blows that cost the Karate health.
+        /// </summary>
+        private static int Blows(CharacterType attacker, CharacterCommand move, CharacterCommand guard, float distance)
+        {
+            BasicCharacter victim = Victim(attacker);
+            BasicCharacter p = MainGame.GetInstance().GetPlayer1();
+            Place(victim, 300 + distance, true);
+            for (int i = 0; i < 20; i++)
+            {
+                victim.SetCommand(guard);
+                victim.Update(GameFixture.Frame);
+                p.SetCommand(move == CharacterCommand.SeatPunch ? CharacterCommand.Seat : CharacterCommand.Stand);
+                p.Update(GameFixture.Frame);
+            }
+            p.SetCommand(move);
+            var half = new GameTime(TimeSpan.Zero, TimeSpan.FromTicks(83333));
+            int blows = 0;
+            for (int i = 0; i < 200; i++)
+            {
+                victim.SetCommand(guard);
+                float health = victim.OutLevel;
+                victim.Update(half);
+                p.Update(half);
+                if (victim.OutLevel < health)
+                {
+                    blows++;
+                }
+            }
+            return blows;
+        }
+
+        [Theory]
+        [InlineData(CharacterType.MixFight, CharacterCommand.LowPunch, CharacterCommand.Stand, 50, 1)]
+        [InlineData(CharacterType.Samurai, CharacterCommand.SeatPunch, CharacterCommand.Stand, 60, 1)]
+        [InlineData(CharacterType.KickBoxer, CharacterCommand.SeatPunch, CharacterCommand.Stand, 80, 1)]
+        [InlineData(CharacterType.Monk, CharacterCommand.Punch, CharacterCommand.Seat, 80, 1)]
+        [InlineData(CharacterType.Shadow, CharacterCommand.LowPunch, CharacterCommand.TorsoBlock, 80, 0)]
+        public void EachBlowOfAMoveLandsOnceWithTheLimbThatThrowsItUnlessTheMatchingBlockStopsIt(CharacterType attacker, CharacterCommand move, CharacterCommand guard, float distance, int blows)
+        {
+            fixture.Run(() => Assert.Equal(blows, Blows(attacker, move, guard, distance)));
+        }
+
+        [Fact]
+        public void AJumpKickThatMissesAfterOneThatLandedIsRecordedAsTheLastFailedStrike()
+        {
+            fixture.Run(() =>
+            {
+                BasicCharacter victim = Victim(CharacterType.Karate);
+                BasicCharacter p = MainGame.GetInstance().GetPlayer1();
+                foreach (float distance in new[] { 90f, 400f })
+                {
+                    Place(victim, 300 + distance, true);
+                    Drive(p, CharacterCommand.Stand, CharacterState.Standing);
+                    float health = victim.OutLevel;
+                    Drive(p, CharacterCommand.Jump, CharacterState.Jumping);
+                    for (int i = 0; i < 120; i++)
+                    {
+                        if (p.CurrentState == CharacterState.Jumping)
+                        {
+                            p.Punch();
+                        }
+                        p.Update(GameFixture.Frame);
+                    }
+                    Assert.Equal(distance < 100, victim.OutLevel < health);
+                    Assert.Equal(distance < 100 ? CharacterState.None : CharacterState.JumpKick, p.LastFailedStrike);
+                }
+            });
+        }
+
+        [Fact]
+        public void AHitTakesEffectWhileTheFighterStillBlendsIntoStand()
+        {
+            fixture.Run(() =>
+            {
+                GameFixture.Fight(CharacterType.Karate, 1);
+                BasicCharacter p = MainGame.GetInstance().GetPlayer1();
+                for (int i = 0; i < 20; i++)
+                {
+                    p.Seat();
+                    p.Update(GameFixture.Frame);
+                }
+                p.Stand();
+                p.Update(GameFixture.Frame);
+                Assert.Equal(CharacterState.Standing, p.CurrentState);
+                Assert.NotEqual("stand", p.CurrentAnimation);
+                p.SetCommand(CharacterCommand.Hit);
+                p.Update(GameFixture.Frame);
+                Assert.Equal(CharacterState.Hit, p.CurrentState);
             });
         }
 

@@ -57,8 +57,10 @@ namespace Fighter.FighterState
 
         public override void Run()
         {
+            wooshPlayed = false;
             soundPlayed = false;
             hitApplied = false;
+            hitSuccess = false;
             owner.TransitionToAnimation(GetAnimation(), 0.001f);
             // Horizontal gap to the enemy when the kick starts, kept for subclasses.
             startDistance = (int)Math.Abs((double)(owner.Position.X - owner.Enemy.Position.X));

@@ -5,8 +5,8 @@ using Microsoft.Xna.Framework;
 namespace Fighter.FighterState
 {
     /// <summary>
-    /// Idle state; other commands are only accepted once the stand animation is showing and the
-    /// fighter is grounded and still.
+    /// Idle state; apart from Hit and Out, commands are only accepted once the stand animation is
+    /// showing and the fighter is grounded and still.
     /// </summary>
     public class Stand : State
     {
@@ -66,14 +66,13 @@ namespace Fighter.FighterState
 
         public override CharacterState TransitTo(CharacterCommand command)
         {
-            // Blocks every command, Out and Hit included, until the transition into stand has
-            // finished.
-            if (!(owner.CurrentAnimation == "stand"))
-                return CharacterState.None;
             if (command == CharacterCommand.Out)
                 return CharacterState.Out;
             if (command == CharacterCommand.Hit)
                 return CharacterState.Hit;
+            // Blocks every other command until the transition into stand has finished.
+            if (!(owner.CurrentAnimation == "stand"))
+                return CharacterState.None;
             if (command == CharacterCommand.Stand)
                 return CharacterState.None;
             if (!owner.IsOnGround() || !((double)owner.YSpeed == 0.0))

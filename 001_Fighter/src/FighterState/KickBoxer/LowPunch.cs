@@ -89,7 +89,7 @@ namespace Fighter.FighterState.KickBoxer
         }
 
         /// <summary>
-        /// attackPart stays "left_fist" even when the right fist lands on keyframe 27.
+        /// attackPart names the fist that strikes: the left on keyframe 16, the right on 27.
         /// </summary>
         protected override bool IsTargetHit(out string hitPart, out string attackPart)
         {
@@ -112,6 +112,7 @@ namespace Fighter.FighterState.KickBoxer
             }
             if (owner.CurrentKeyframe == 27 && !rightApplied)
             {
+                attackPart = "right_fist";
                 if (Framework.Collision.Intersects(owner, "right_fist", owner.Enemy, "head"))
                 {
                     hitPart = "head";

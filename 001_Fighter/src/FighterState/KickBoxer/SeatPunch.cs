@@ -75,13 +75,15 @@ namespace Fighter.FighterState.KickBoxer
         }
 
         /// <summary>
-        /// Both strikes use the right fist and can only hit the upper torso.
+        /// Both strikes use the right fist and can only hit the upper torso. A strike already
+        /// applied is skipped.
         /// </summary>
         protected override bool IsTargetHit(out string hitPart, out string attackPart)
         {
             hitPart = string.Empty;
             attackPart = "right_fist";
-            if (Framework.Collision.Intersects(owner, "right_fist", owner.Enemy, "up_torso"))
+            if ((owner.CurrentKeyframe == 26 ? !firstApplied : !secondApplied) &&
+                Framework.Collision.Intersects(owner, "right_fist", owner.Enemy, "up_torso"))
             {
                 hitPart = "up_torso";
                 return true;

@@ -111,7 +111,7 @@ namespace Fighter.FighterState.Master
 
         /// <summary>
         /// The right foot kicks on keyframes 25 and 44 and the left foot on 37. Only the head can
-        /// be hit.
+        /// be hit, and a kick already applied is skipped.
         /// </summary>
         protected override bool IsTargetHit(out string hitPart, out string attackPart)
         {
@@ -119,7 +119,8 @@ namespace Fighter.FighterState.Master
             attackPart = "left_foot";
             if (owner.CurrentKeyframe == 25 || owner.CurrentKeyframe == 44)
                 attackPart = "right_foot";
-            if (Framework.Collision.Intersects(owner, attackPart, owner.Enemy, "head"))
+            bool applied = owner.CurrentKeyframe == 25 ? firstApplied : owner.CurrentKeyframe == 37 ? secondApplied : thirdApplied;
+            if (!applied && Framework.Collision.Intersects(owner, attackPart, owner.Enemy, "head"))
             {
                 hitPart = "head";
                 return true;

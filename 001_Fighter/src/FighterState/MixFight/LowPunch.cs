@@ -114,12 +114,13 @@ namespace Fighter.FighterState.MixFight
       }
       if (owner.CurrentKeyframe == 46 && !rightApplied)
       {
-        if (Collision.Intersects(this.owner, "left_fist", this.owner.Enemy, "head"))
+        attackPart = "right_fist";
+        if (Collision.Intersects(this.owner, "right_fist", this.owner.Enemy, "head"))
         {
           hitPart = "head";
           return true;
         }
-        else if (Collision.Intersects(this.owner, "left_fist", this.owner.Enemy, "up_torso"))
+        else if (Collision.Intersects(this.owner, "right_fist", this.owner.Enemy, "up_torso"))
         {
           hitPart = "up_torso";
           return true;

@@ -86,9 +86,9 @@ namespace Fighter.FighterState.Monk
       hitPart = string.Empty;
       attackPart = "right_fist";
 
-      // Both keyframes use the same right-fist test against the head. Neither keyframe is checked
-      // here against its applied flag.
-      if (owner.CurrentKeyframe == 19 || owner.CurrentKeyframe == 28)
+      // Both keyframes use the same right-fist test against the head. A strike already applied
+      // is skipped, so a keyframe held over several updates cannot hit twice.
+      if (owner.CurrentKeyframe == 19 && !rightApplied || owner.CurrentKeyframe == 28 && !rightApplied2)
       {
         if (Collision.Intersects(this.owner, "right_fist", this.owner.Enemy, "head"))
         {

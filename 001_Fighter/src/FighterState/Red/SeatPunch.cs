@@ -57,14 +57,15 @@ namespace Fighter.FighterState.Red
     }
     /// <summary>
     /// The same right-foot, upper-torso test is used for both keyframes. IsAttackFrame decides
-    /// which keyframes reach it.
+    /// which keyframes reach it, and a kick already applied is skipped.
     /// </summary>
     protected override bool IsTargetHit(out string hitPart, out string attackPart)
     {
       hitPart = string.Empty;
       attackPart = "right_foot";
 
-      if (Collision.Intersects(this.owner, "right_foot", this.owner.Enemy, "up_torso"))
+      if ((owner.CurrentKeyframe == 24 ? !firstApplied : !secondApplied) &&
+          Collision.Intersects(this.owner, "right_foot", this.owner.Enemy, "up_torso"))
       {
         hitPart = "up_torso";
         return true;

@@ -84,6 +84,12 @@ namespace Fighter.FighterState.Samurai
 				attackPart = "sword";
 			}
 			
+			// A strike already applied is skipped, so a keyframe held over several updates cannot
+			// hit twice.
+			if (owner.CurrentKeyframe == firstFrame ? leftApplied : rightApplied) {
+				return false;
+			}
+			
 			if (Collision.Intersects(owner, attackPart, owner.Enemy, "head"))
 			{
 				hitPart = "head";

@@ -94,8 +94,8 @@ namespace Fighter.FighterState.Shadow
             return (owner.CurrentKeyframe == firstFrame || owner.CurrentKeyframe == secondFrame);            
         }
         /// <summary>
-        /// The enemy's up_torso region is checked first, then torso. The reported hitPart labels
-        /// are the ones assigned below.
+        /// The enemy's up_torso region is checked first, then torso, and hitPart names the region
+        /// struck.
         /// </summary>
         protected override bool IsTargetHit(out string hitPart, out string attackPart)
         {
@@ -106,12 +106,12 @@ namespace Fighter.FighterState.Shadow
             {
                 if (Collision.Intersects(owner, attackPart, owner.Enemy, "up_torso"))
                 {
-                    hitPart = "head";
+                    hitPart = "up_torso";
                     return true;
                 }
                 else if (Collision.Intersects(owner, attackPart, owner.Enemy, "torso"))
                 {
-                    hitPart = "up_torso";
+                    hitPart = "torso";
                     return true;
                 }
             }
@@ -120,12 +120,12 @@ namespace Fighter.FighterState.Shadow
             {
                 if (Collision.Intersects(owner, attackPart, owner.Enemy, "up_torso"))
                 {
-                    hitPart = "head";
+                    hitPart = "up_torso";
                     return true;
                 }
                 else if (Collision.Intersects(owner, attackPart, owner.Enemy, "torso"))
                 {
-                    hitPart = "up_torso";
+                    hitPart = "torso";
                     return true;
                 }
             }
