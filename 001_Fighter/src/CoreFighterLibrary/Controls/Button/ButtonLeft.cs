@@ -25,7 +25,7 @@ namespace CoreFighterLibrary.Controls.Button
         override public void LoadTexture()
         {
             this.texture = MainGame.GetInstance().GetContent().Load<Texture2D>("Controls/left");
-            this.texturePressed = MainGame.GetInstance().GetContent().Load<Texture2D>("Controls/right_p");
+            this.texturePressed = MainGame.GetInstance().GetContent().Load<Texture2D>("Controls/left_p");
         }
 
         public static ButtonLeft GetInstance()
