@@ -33,6 +33,24 @@ namespace Tests
                 MainGame.GetInstance().GetContent().Load<Texture2D>("Background/menu").GetData(0, new Rectangle(300, 470, 1, 1), background, 0, 1);
                 Color[] frame = GameFixture.Draw();
                 Assert.Equal(background[0], frame[470 * 800 + 300]);
+
+                // A wider screen keeps the layout's shape, with black bars at the sides, and
+                // touches map back into the layout.
+                var graphics = (GraphicsDeviceManager)fixture.Game.Services.GetService(typeof(IGraphicsDeviceManager));
+                graphics.PreferredBackBufferWidth = 1000;
+                try
+                {
+                    frame = GameFixture.Draw();
+                    ScreenManager manager = MainGame.GetInstance().Manager;
+                    Assert.Equal(Color.Black, frame[470 * 800 + 50]);
+                    Assert.Equal(background[0], frame[470 * 800 + 100 + 300]);
+                    manager.BeginDraw();
+                    Assert.Equal(new Vector2(300, 470), Vector2.Transform(new Vector2(400, 470) - manager.InputTranslate, manager.InputScale));
+                }
+                finally
+                {
+                    graphics.PreferredBackBufferWidth = 800;
+                }
             });
         }
 

@@ -211,9 +211,10 @@ namespace Fighter.Framework
             int width = this.graphicsDeviceManager.PreferredBackBufferWidth;
             int height = (int)(width / targetAspectRatio + .5f);
 
-            // Pillarboxing applies only when the current viewport height differs from the
-            // preferred back buffer height. Otherwise the full viewport from FullViewport stays.
-            if (this.graphicsDeviceManager.GraphicsDevice.Viewport.Height != this.graphicsDeviceManager.PreferredBackBufferHeight)
+            // Pillarboxing applies only when the back buffer is wider than the virtual shape, so
+            // the height for its full width would not fit. Otherwise the full viewport from
+            // FullViewport stays.
+            if (height > this.graphicsDeviceManager.PreferredBackBufferHeight)
             {
                 height = this.graphicsDeviceManager.PreferredBackBufferHeight;
 
