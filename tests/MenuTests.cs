@@ -4,7 +4,10 @@ using System.Reflection;
 using System.Threading;
 using Fighter.Framework;
 using Fighter.Screens;
+using Fighter.Screens.Buttons;
 using KungFuLegend;
+using Microsoft.Xna.Framework;
+using Microsoft.Xna.Framework.Input.Touch;
 
 namespace Tests
 {
@@ -67,6 +70,30 @@ namespace Tests
                 Assert.Same(Level.GetLevel(2), MainGame.GetInstance().GetCurrentLevel());
                 PersistedState.SetLastUnlocked(1);
                 Level.SelectNextLevel(1);
+                StateController.SetState(GameState.Menu);
+            });
+        }
+
+        [Fact]
+        public void AFlickOnTheFighterRowKeepsItScrollingAfterTheFingerLifts()
+        {
+            fixture.Run(() =>
+            {
+                StateController.SetState(GameState.Menu);
+                TouchMenu(700, 420);
+                Thread.Sleep(300);
+                var touches = MainGame.GetInstance().Manager.Gestures;
+                touches.Clear();
+                touches.Add(new TouchLocation(5, TouchLocationState.Pressed, new Vector2(400, 60)));
+                SelectPlayerScreen.GetInstance().Update(GameFixture.Frame);
+                touches[0] = new TouchLocation(5, TouchLocationState.Moved, new Vector2(390, 60), TouchLocationState.Pressed, new Vector2(400, 60));
+                SelectPlayerScreen.GetInstance().Update(GameFixture.Frame);
+                touches[0] = new TouchLocation(5, TouchLocationState.Released, new Vector2(390, 60));
+                SelectPlayerScreen.GetInstance().Update(GameFixture.Frame);
+                touches.Clear();
+                float lifted = PlayerButton.all[0].Offeset;
+                SelectPlayerScreen.GetInstance().Update(GameFixture.Frame);
+                Assert.True(PlayerButton.all[0].Offeset < lifted);
                 StateController.SetState(GameState.Menu);
             });
         }

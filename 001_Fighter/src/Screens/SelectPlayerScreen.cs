@@ -91,19 +91,9 @@ namespace Fighter.Screens
                 List<TouchLocation> gestures = MainGame.GetInstance().Manager.Gestures;
                 foreach (var gesture in gestures)
                 {
-                    // Each button check forwards the touch on its own, so an unhandled touch can
-                    // reach SelectControlcs up to three times.
-                    if (!easyBtn.OnEvent(gesture))
-                    {
-                        SelectControlcs.GetInstance().UpdateInput(gesture);
-                    }
-
-                    if (!playBtn.OnEvent(gesture))
-                    {
-                        SelectControlcs.GetInstance().UpdateInput(gesture);
-                    }
-
-                    if (!menuBtn.OnEvent(gesture))
+                    // Only a touch that none of the three buttons takes reaches SelectControlcs,
+                    // and only once.
+                    if (!easyBtn.OnEvent(gesture) && !playBtn.OnEvent(gesture) && !menuBtn.OnEvent(gesture))
                     {
                         SelectControlcs.GetInstance().UpdateInput(gesture);
                     }

@@ -113,8 +113,10 @@ namespace Fighter.Screens.Buttons
             // Inertia runs only while no finger is dragging.
             if (speed != 0 && !move && !move) {
                 offset += speed*gt.ElapsedGameTime.Milliseconds; 
+                foreach (PlayerButton pb in PlayerButton.all) {
+                    pb.Offeset += speed*gt.ElapsedGameTime.Milliseconds;
+                }
                 // Motion stops once the first slot passes x 400 or the last slot passes x 300.
-                // Note that offset is changed here but never applied to the buttons.
                 if (!(PlayerButton.all[0].Offeset + PlayerButton.all[0].Position.X < 400  && 
                     PlayerButton.all[PlayerButton.all.Count - 1].Offeset + PlayerButton.all[PlayerButton.all.Count - 1].Position.X > 300)) {
                     speed = 0.0f;
