@@ -491,8 +491,8 @@ namespace Fighter.Characters
 
         protected override void SetStateTime()
         {
-            // ForwardPunch is not in this list, so it never updates lastPunchTime.
             if  (this.state == FighterState.CharacterState.Punch
+                || this.state == FighterState.CharacterState.ForwardPunch
                 || this.state == FighterState.CharacterState.HighPunch
                 || this.state == FighterState.CharacterState.LowPunch
                 || this.state == FighterState.CharacterState.SeatPunch)
