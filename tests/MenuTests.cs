@@ -91,9 +91,9 @@ namespace Tests
                 touches[0] = new TouchLocation(5, TouchLocationState.Released, new Vector2(390, 60));
                 SelectPlayerScreen.GetInstance().Update(GameFixture.Frame);
                 touches.Clear();
-                float lifted = PlayerButton.all[0].Offeset;
+                float lifted = PlayerButton.all[0].Offset;
                 SelectPlayerScreen.GetInstance().Update(GameFixture.Frame);
-                Assert.True(PlayerButton.all[0].Offeset < lifted);
+                Assert.True(PlayerButton.all[0].Offset < lifted);
                 StateController.SetState(GameState.Menu);
             });
         }

@@ -27,7 +27,7 @@ namespace Fighter.Characters
         }
         public Indicators.EnergyIndicator EnIndicator
         {
-            get { return enrgyIndicator; }
+            get { return energyIndicator; }
         }
        
         #region AI props
@@ -141,7 +141,7 @@ namespace Fighter.Characters
         public bool IsTimeToJumpKick
         {
             // The field is set in SetTimeToJumpKick, which ResetTime calls.
-            get { return DateTime.Now > nextJumpLickTime; }
+            get { return DateTime.Now > nextJumpKickTime; }
         }
 
         #endregion
@@ -160,9 +160,9 @@ namespace Fighter.Characters
 
         protected DateTime lastPunchTime;
         protected DateTime lastWalk;
-        private Indicators.EnergyIndicator enrgyIndicator;
+        private Indicators.EnergyIndicator energyIndicator;
         private Indicators.OutIndicator outIndicator;
-        private DateTime nextJumpLickTime ;
+        private DateTime nextJumpKickTime ;
     
         #endregion
 
@@ -180,7 +180,7 @@ namespace Fighter.Characters
         public BasicCharacter(ContentManager content, bool r)
             : base(content)
         {
-            this.enrgyIndicator = new Indicators.EnergyIndicator(this, r);
+            this.energyIndicator = new Indicators.EnergyIndicator(this, r);
             this.outIndicator = new Indicators.OutIndicator(this, r);
             this.comboIndicator = new Indicators.ComboIndicator(this, r);
         }
@@ -258,7 +258,7 @@ namespace Fighter.Characters
         }
        
 
-        public virtual CharacterType GetCharatcterType()
+        public virtual CharacterType GetCharacterType()
         {
             return CharacterType.Boxer;
         }
@@ -508,7 +508,7 @@ namespace Fighter.Characters
         {
            // rand.Next(0, 10) excludes 10, so the next jump kick comes 0 to 9 whole seconds from
            // now.
-           this.nextJumpLickTime = DateTime.Now.AddSeconds(((double)rand.Next(0, 10)));
+           this.nextJumpKickTime = DateTime.Now.AddSeconds(((double)rand.Next(0, 10)));
         }
 
         #endregion

@@ -186,7 +186,7 @@ namespace Fighter.Characters
         {
             return (Fighter.Framework.MainGame.GetInstance().GetContent().Load<Texture2D>("Names/black_belt"));
         }
-        public override CharacterType GetCharatcterType()
+        public override CharacterType GetCharacterType()
         {
             return CharacterType.BlackKarate;
         }

@@ -10,7 +10,7 @@ namespace Fighter.Characters
 {
     /// <summary>
     /// This is the fallback type for CreateByType, and its assets live in the "Fighter" folder. It
-    /// has no GetCharatcterType override, so it reports the base value, Boxer.
+    /// has no GetCharacterType override, so it reports the base value, Boxer.
     /// </summary>
     class Boxer : BasicCharacter
     {

@@ -87,7 +87,7 @@ namespace Fighter.Characters
         }
 
 
-        public override CharacterType GetCharatcterType()
+        public override CharacterType GetCharacterType()
         {
             return CharacterType.Dragon;
         }

@@ -221,7 +221,7 @@ namespace Fighter.Characters
         {
             return (Fighter.Framework.MainGame.GetInstance().GetContent().Load<Texture2D>("Names/assassin"));
         }
-        public override CharacterType GetCharatcterType()
+        public override CharacterType GetCharacterType()
         {
             return CharacterType.Hat;
         }

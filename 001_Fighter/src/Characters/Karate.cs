@@ -109,7 +109,7 @@ namespace Fighter.Characters {
         /// <summary>
         /// RedBelt overrides this, so a RedBelt never reports Karate.
         /// </summary>
-        public override CharacterType GetCharatcterType() {
+        public override CharacterType GetCharacterType() {
             return CharacterType.Karate;
         }
     }

@@ -123,7 +123,7 @@ namespace Fighter.Characters {
             return MainGame.GetInstance().GetContent().Load<Texture2D>("Names/katana");
         }
 
-        public override CharacterType GetCharatcterType() {
+        public override CharacterType GetCharacterType() {
             return CharacterType.Katana;
         }
     }

@@ -151,7 +151,7 @@ namespace Fighter.Characters {
             return MainGame.GetInstance().GetContent().Load<Texture2D>("Names/kickboxer");
         }
 
-        public override CharacterType GetCharatcterType() {
+        public override CharacterType GetCharacterType() {
             return CharacterType.KickBoxer;
         }
     }

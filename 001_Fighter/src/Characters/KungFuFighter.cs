@@ -159,7 +159,7 @@ namespace Fighter.Characters {
             return MainGame.GetInstance().GetContent().Load<Texture2D>("Names/kungfu");
         }
 
-        public override CharacterType GetCharatcterType() {
+        public override CharacterType GetCharacterType() {
             return CharacterType.KungFu;
         }
 

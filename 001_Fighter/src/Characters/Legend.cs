@@ -173,7 +173,7 @@ namespace Fighter.Characters {
             return MainGame.GetInstance().GetContent().Load<Texture2D>("Names/legend");
         }
 
-        public override CharacterType GetCharatcterType() {
+        public override CharacterType GetCharacterType() {
             return CharacterType.Legend;
         }
     }

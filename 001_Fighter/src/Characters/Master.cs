@@ -176,7 +176,7 @@ namespace Fighter.Characters {
             return 5;
         }
 
-        public override CharacterType GetCharatcterType() {
+        public override CharacterType GetCharacterType() {
             return CharacterType.Master;
         }
     }

@@ -130,7 +130,7 @@ namespace Fighter.Characters {
         }
         #endregion
 
-        public override CharacterType GetCharatcterType() {
+        public override CharacterType GetCharacterType() {
             return CharacterType.MixFight;
         }
 

@@ -185,7 +185,7 @@ namespace Fighter.Characters {
             return MainGame.GetInstance().GetContent().Load<Texture2D>("Names/monk");
         }
 
-        public override CharacterType GetCharatcterType() {
+        public override CharacterType GetCharacterType() {
             return CharacterType.Monk;
         }
     }

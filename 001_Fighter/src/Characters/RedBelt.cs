@@ -156,7 +156,7 @@ namespace Fighter.Characters {
         /// <summary>
         /// Overrides Karate's type, so this fighter reports RedBelt.
         /// </summary>
-        public override CharacterType GetCharatcterType() {
+        public override CharacterType GetCharacterType() {
             return CharacterType.RedBelt;
         }
     }

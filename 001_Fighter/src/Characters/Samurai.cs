@@ -179,7 +179,7 @@ namespace Fighter.Characters
             return 100;
         }
 
-        public override CharacterType GetCharatcterType()
+        public override CharacterType GetCharacterType()
         {
             return CharacterType.Samurai;
         }

@@ -149,7 +149,7 @@ namespace Fighter.Characters
         {
             return 100;
         }
-        public override CharacterType GetCharatcterType()
+        public override CharacterType GetCharacterType()
         {
             return CharacterType.Shadow;
         }

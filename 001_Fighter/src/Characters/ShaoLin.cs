@@ -256,7 +256,7 @@ namespace Fighter.Characters
         }
 
 
-        public override CharacterType GetCharatcterType()
+        public override CharacterType GetCharacterType()
         {
             return CharacterType.ShaoLin;
         }

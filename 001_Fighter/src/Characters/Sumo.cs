@@ -220,7 +220,7 @@ namespace Fighter.Characters
         }
 
 
-        public override CharacterType GetCharatcterType()
+        public override CharacterType GetCharacterType()
         {
             return CharacterType.Sumo;
         }

@@ -201,7 +201,7 @@ namespace Fighter.Characters
             return Framework.MainGame.GetInstance().GetContent().Load<Texture2D>("Names/thai");
         }
 
-        public override CharacterType GetCharatcterType()
+        public override CharacterType GetCharacterType()
         {
             return CharacterType.Thai;
         }

@@ -3,7 +3,7 @@ using System;
 namespace Fighter.Efects
 {
     /// <summary>
-    /// One particle. Speeds are passed x first, then y; alfa starts at 255, and time is stamped
+    /// One particle. Speeds are passed x first, then y; alpha starts at 255, and time is stamped
     /// from local DateTime.Now at construction.
     /// </summary>
     class Dot
@@ -12,7 +12,7 @@ namespace Fighter.Efects
         public float ySpeed, xSpeed;
         public bool done = false;
         public DateTime time;
-        public int alfa = 255;
+        public int alpha = 255;
 
         public Dot(float x, float y, float sx, float sy)
         {

@@ -88,11 +88,11 @@ namespace Fighter.Efects
                     doneCount++;
                     d.done = true;
                 }
-                if (d.alfa > 0)
-                    d.alfa = d.alfa - System.DateTime.Now.Subtract(d.time).Milliseconds / 10;
+                if (d.alpha > 0)
+                    d.alpha = d.alpha - System.DateTime.Now.Subtract(d.time).Milliseconds / 10;
                 // Clamped at zero so the byte cast in Draw never sees a negative value.
-                if (d.alfa < 0)
-                    d.alfa = 0;
+                if (d.alpha < 0)
+                    d.alpha = 0;
                 
             }
         }
@@ -106,7 +106,7 @@ namespace Fighter.Efects
             {
                 Color c = Color.White;
                 // All channels equal alpha, giving white faded in premultiplied form.
-                c.A = (byte)(d.alfa);
+                c.A = (byte)(d.alpha);
                 c.R = c.A;
                 c.G = c.A;
                 c.B = c.A;

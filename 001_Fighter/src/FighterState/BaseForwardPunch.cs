@@ -31,7 +31,7 @@ namespace Fighter.FighterState
             }
         }
 
-        public override bool IsContinuos
+        public override bool IsContinuous
         {
             get
             {

@@ -34,7 +34,7 @@ namespace Fighter.FighterState
             }
         }
 
-        public override bool IsContinuos
+        public override bool IsContinuous
         {
             get
             {

@@ -42,7 +42,7 @@ namespace Fighter.FighterState
             }
         }
 
-        public override bool IsContinuos
+        public override bool IsContinuous
         {
             get
             {
@@ -229,7 +229,7 @@ namespace Fighter.FighterState
                 return;
             owner.Enemy.Counter.Clear();
             hitApplied = true;
-            PlayPunchBlockeSound(hitPart);
+            PlayPunchBlockedSound(hitPart);
         }
 
         protected virtual void ApplyHit()
@@ -281,7 +281,7 @@ namespace Fighter.FighterState
             soundPlayed = true;
         }
 
-        protected void PlayPunchBlockeSound(string hitPart)
+        protected void PlayPunchBlockedSound(string hitPart)
         {
             if (soundPlayed)
                 return;

@@ -51,7 +51,7 @@ namespace Fighter.FighterState
             }
         }
 
-        public virtual bool IsContinuos
+        public virtual bool IsContinuous
         {
             get
             {

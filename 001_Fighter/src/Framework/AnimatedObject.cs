@@ -118,7 +118,7 @@ namespace Fighter.Framework
 	/// <summary>
 	/// Returns null when the bone is missing from the current animation.
 	/// </summary>
-	public TextureEntry GetTextureEntity(string boneName) {
+	public TextureEntry GetTextureEntry(string boneName) {
             var bone = GetBone(boneName);
             if (bone != null) {
                 Animation currentAnimation = Animations[CurrentAnimation];

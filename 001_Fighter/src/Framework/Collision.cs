@@ -34,7 +34,7 @@ namespace Fighter.Framework
         public static Framework.RotatedRectangle GetCollisionBox(BasicFighter f1, String name1)
         {
             BoneTransformation bt = f1.GetBoneTransformation(name1);
-            TextureEntry t1 = f1.GetTextureEntity(name1);
+            TextureEntry t1 = f1.GetTextureEntry(name1);
             if (t1 != null)
             {
                 Vector2 origin = Vector2.Transform(bt.Position, f1.GetMatrix());

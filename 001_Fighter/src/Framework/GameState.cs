@@ -12,7 +12,7 @@ namespace Fighter.Framework
         Play = 4,
         KnockOut = 5,
         RoundOver = 6,
-        RounndWon = 7,
+        RoundWon = 7,
         LevelComplete = 8,
         LevelFailed = 9,
         Select = 10,

@@ -497,7 +497,7 @@ namespace Fighter.Framework
         public void WinRound()
         {
             roundsWin++;
-            StateController.SetState(GameState.RounndWon);
+            StateController.SetState(GameState.RoundWon);
             EndRound();
         }
 

@@ -36,14 +36,14 @@ namespace Fighter.Framework
         private ScreenManager screenManager;
 
         private GraphicsDevice gDevice;
-        private bool adsEbaled;
+        private bool adsEnabled;
 
         private static Microsoft.Xna.Framework.AndroidGameActivity ac;
         public bool AdsEnabled
         {
             get
             {
-                return adsEbaled;
+                return adsEnabled;
             }
         }
             
@@ -80,7 +80,7 @@ namespace Fighter.Framework
         /// </summary>
         public void Init(Microsoft.Xna.Framework.Game g, ContentManager c,bool enableAds)
         {
-            adsEbaled = enableAds;
+            adsEnabled = enableAds;
             this.game = g;
             this.content = c;
             PersistedState.RestoreState();
@@ -199,7 +199,7 @@ namespace Fighter.Framework
 
             }
 
-            if ((StateController.GetState() == GameState.RoundOver || StateController.GetState()==GameState.RounndWon))
+            if ((StateController.GetState() == GameState.RoundOver || StateController.GetState()==GameState.RoundWon))
             {
                 // The next round starts only while the level is neither failed nor complete;
                 // otherwise the state stays as it is.
@@ -283,7 +283,7 @@ namespace Fighter.Framework
             Fighter.Indicators.EnergyIndicator.ResetTexture();
             Fighter.Indicators.ComboIndicator.ResetTexture();
             Fighter.Efects.DotEfect.ResetTexture();
-            Fighter.Indicators.ProgressIndicator.ResetInstane();
+            Fighter.Indicators.ProgressIndicator.ResetInstance();
             CoreFighterLibrary.Controls.Button.ButtonDown.GetInstance().ResetTexture();
             CoreFighterLibrary.Controls.Button.ButtonUp.GetInstance().ResetTexture();
             CoreFighterLibrary.Controls.Button.ButtonLeft.GetInstance().ResetTexture();

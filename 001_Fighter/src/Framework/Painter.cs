@@ -121,12 +121,12 @@ namespace Fighter.Framework
                 SelectPlayerScreen.GetInstance().Draw(spriteBatch);
             }
 
-            this.DrawAdd(gt, this.spriteBatch);
+            this.DrawAd(gt, this.spriteBatch);
 
             
         }
 
-        private void DrawAdd(GameTime gameTime,SpriteBatch sb)
+        private void DrawAd(GameTime gameTime,SpriteBatch sb)
         {
 
         }
@@ -137,7 +137,7 @@ namespace Fighter.Framework
         {
             return StateController.GetState() == GameState.Play ||
                    StateController.GetState() == GameState.KnockOut || StateController.GetState() == GameState.RoundOver ||
-                   StateController.GetState() == GameState.RounndWon || StateController.GetState() == GameState.RoundStart1 ||
+                   StateController.GetState() == GameState.RoundWon || StateController.GetState() == GameState.RoundStart1 ||
                    StateController.GetState() == GameState.RoundStart2 || StateController.GetState() == GameState.RoundStart3 ||
                    StateController.GetState()==GameState.LevelFailed || StateController.GetState()==GameState.GameComplete||StateController.GetState()==GameState.LevelComplete;
         }

@@ -52,7 +52,7 @@ namespace Fighter.Framework
 			// returns a very large number.
 			if (s == GameState.KnockOut || 
 			    s == GameState.RoundOver ||
-			    s == GameState.RounndWon ||
+			    s == GameState.RoundWon ||
 			    s == GameState.LevelFailed || 
 			    s == GameState.LevelComplete ||
 			    s == GameState.GameComplete) {
@@ -68,7 +68,7 @@ namespace Fighter.Framework
 			if (s == GameState.RoundStart1 ||
 				s == GameState.RoundStart2 ||
 				s == GameState.RoundStart3 ||
-			    s == GameState.RounndWon ||
+			    s == GameState.RoundWon ||
 			    s == GameState.LevelFailed ||
 			    s == GameState.LevelComplete ||
 			    s == GameState.GameComplete) {
@@ -103,13 +103,13 @@ namespace Fighter.Framework
 				TrainingScreen.GetInstance().Reset();
 			}
 			
-			GetNewAdd(s);
+			GetNewAd(s);
 			
 			// Stored last, so during the calls above GetState still returns the old state.
 			state = s;
 		}
 		
-		private static void GetNewAdd(GameState s) {
+		private static void GetNewAd(GameState s) {
 		}
 		
 		/// <summary>

@@ -48,7 +48,7 @@ namespace Fighter.Indicators
             return instance;
         }
 
-        public static void ResetInstane()
+        public static void ResetInstance()
         {
             instance = null;
         }

@@ -11,7 +11,7 @@ namespace Fighter.Screens
     internal abstract class BaseScreen
     {
         protected static ContentManager content;
-        public static ContentManager Conten
+        public static ContentManager Content
         {
             get { return content; }
         }

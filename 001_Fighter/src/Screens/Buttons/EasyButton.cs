@@ -25,7 +25,7 @@ namespace Fighter.Screens.Buttons
         }
         
         public override void Draw(SpriteBatch spriteBatch) {
-            spriteBatch.Draw(BaseScreen.Conten.Load<Texture2D>("Controls/easy"), position, null, Color.White,
+            spriteBatch.Draw(BaseScreen.Content.Load<Texture2D>("Controls/easy"), position, null, Color.White,
                 0.0f, Vector2.Zero, 1f, SpriteEffects.None, 0.0f);
         }
         
@@ -34,7 +34,7 @@ namespace Fighter.Screens.Buttons
         /// For example, with X 100 and width 64, touches from 100 up to 163.x hit.
         /// </summary>
         protected override bool IsInRange(TouchLocation gesture) {
-            texture = BaseScreen.Conten.Load<Texture2D>("Controls/easy");
+            texture = BaseScreen.Content.Load<Texture2D>("Controls/easy");
             if(texture != null) {
                 return gesture.Position.X - position.X < texture.Width 
                         && gesture.Position.X >= position.X

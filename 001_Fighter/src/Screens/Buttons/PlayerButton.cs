@@ -56,7 +56,7 @@ namespace Fighter.Screens.Buttons
         /// This is the horizontal scroll shift that SelectControlcs adds to the fixed position when
         /// drawing and hit testing.
         /// </summary>
-        public float Offeset {
+        public float Offset {
             get { return offset; }
             set { offset = value; }
         }
@@ -83,9 +83,9 @@ namespace Fighter.Screens.Buttons
         public void Select() {
             selected = true;
             if(MainGame.GetInstance().GetPlayer1() == null || 
-               MainGame.GetInstance().GetPlayer1().GetCharatcterType() != character.GetCharatcterType()) {
-                MainGame.GetInstance().SetPlayer1(BasicCharacter.CreateByType(character.GetCharatcterType()));
-                PersistedState.SetCharacter((int)character.GetCharatcterType());
+               MainGame.GetInstance().GetPlayer1().GetCharacterType() != character.GetCharacterType()) {
+                MainGame.GetInstance().SetPlayer1(BasicCharacter.CreateByType(character.GetCharacterType()));
+                PersistedState.SetCharacter((int)character.GetCharacterType());
             }   
         }
         
@@ -133,11 +133,11 @@ namespace Fighter.Screens.Buttons
             }
             
             if(selected) {
-                DrawChacterName(spriteBatch, character.GetName());
+                DrawCharacterName(spriteBatch, character.GetName());
             }
         }
         
-        private void DrawChacterName(SpriteBatch sp, Texture2D t) {
+        private void DrawCharacterName(SpriteBatch sp, Texture2D t) {
             sp.Begin(SpriteSortMode.Immediate,
                              null, null, null, null, null, MainGame.GetInstance().Manager.Scale);
             // The name is centred at x 420 near the top, in scaled screen space.

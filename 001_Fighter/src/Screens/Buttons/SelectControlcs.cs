@@ -43,9 +43,9 @@ namespace Fighter.Screens.Buttons
             if(!initialized) {
                 PlayerButton.all.Clear();
 
-                Texture2D normalState = BaseScreen.Conten.Load<Texture2D>("Controls/playerBtn");
-                Texture2D selectedState = BaseScreen.Conten.Load<Texture2D>("Controls/playerBtn");
-                Texture2D disabled = BaseScreen.Conten.Load<Texture2D>("Controls/playerBtn");
+                Texture2D normalState = BaseScreen.Content.Load<Texture2D>("Controls/playerBtn");
+                Texture2D selectedState = BaseScreen.Content.Load<Texture2D>("Controls/playerBtn");
+                Texture2D disabled = BaseScreen.Content.Load<Texture2D>("Controls/playerBtn");
 
                 PlayerButton.AddButton(new Karate(MainGame.GetInstance().GetContent(), true), 
                                        normalState, disabled, new Vector2(currentX, 150), 0);
@@ -80,8 +80,8 @@ namespace Fighter.Screens.Buttons
             foreach(PlayerButton pb in PlayerButton.all) {
                 // The current offset is added only to buttons before the match and to the match
                 // itself; the break skips the rest. ScrollToCurrent then overwrites every offset.
-                pb.Offeset += offset;
-                if(pb.Character.GetCharatcterType() == PersistedState.GetCharacter()) {
+                pb.Offset += offset;
+                if(pb.Character.GetCharacterType() == PersistedState.GetCharacter()) {
                     pb.Select();
                     break;
                 }
@@ -99,7 +99,7 @@ namespace Fighter.Screens.Buttons
                 }
             }
             foreach(PlayerButton pb in PlayerButton.all) {
-                pb.Offeset = offset;
+                pb.Offset = offset;
             }                
         }
         
@@ -114,11 +114,11 @@ namespace Fighter.Screens.Buttons
             if (speed != 0 && !move && !move) {
                 offset += speed*gt.ElapsedGameTime.Milliseconds; 
                 foreach (PlayerButton pb in PlayerButton.all) {
-                    pb.Offeset += speed*gt.ElapsedGameTime.Milliseconds;
+                    pb.Offset += speed*gt.ElapsedGameTime.Milliseconds;
                 }
                 // Motion stops once the first slot passes x 400 or the last slot passes x 300.
-                if (!(PlayerButton.all[0].Offeset + PlayerButton.all[0].Position.X < 400  && 
-                    PlayerButton.all[PlayerButton.all.Count - 1].Offeset + PlayerButton.all[PlayerButton.all.Count - 1].Position.X > 300)) {
+                if (!(PlayerButton.all[0].Offset + PlayerButton.all[0].Position.X < 400  && 
+                    PlayerButton.all[PlayerButton.all.Count - 1].Offset + PlayerButton.all[PlayerButton.all.Count - 1].Position.X > 300)) {
                     speed = 0.0f;
                     return;
                 }
@@ -163,8 +163,8 @@ namespace Fighter.Screens.Buttons
                     touchMove = touchLocation.Position.X - prevLocation.Position.X;
                     // A drag is ignored when pushing past the same bounds that stop inertia.
                     if (touchMove != 0 &&
-                        !((PlayerButton.all[0].Offeset + PlayerButton.all[0].Position.X >= 400 && touchMove > 0) ||
-                        (PlayerButton.all[PlayerButton.all.Count - 1].Offeset + PlayerButton.all[PlayerButton.all.Count - 1].Position.X <= 300 && touchMove < 0))) {
+                        !((PlayerButton.all[0].Offset + PlayerButton.all[0].Position.X >= 400 && touchMove > 0) ||
+                        (PlayerButton.all[PlayerButton.all.Count - 1].Offset + PlayerButton.all[PlayerButton.all.Count - 1].Position.X <= 300 && touchMove < 0))) {
                         // Speed is the frame delta divided by 700, capped at a magnitude of 1e-4.
                         // For example, a delta of 140 gives 0.2, which is capped to 1e-4.
                         speed = touchMove / 700;
@@ -177,7 +177,7 @@ namespace Fighter.Screens.Buttons
                         offset = touchMove;
                         foreach (PlayerButton pb in PlayerButton.all) {
                             // Buttons move by half the finger delta.
-                            pb.Offeset += offset / 2;
+                            pb.Offset += offset / 2;
                         }
                     }
                 }

@@ -21,13 +21,13 @@ namespace Fighter.Screens.Buttons
         
         public void Draw(SpriteBatch spriteBatch) {            
             for(int i = 0; i < 5; i ++) {
-                Texture2D star =  BaseScreen.Conten.Load<Texture2D>("Controls/bstar");
+                Texture2D star =  BaseScreen.Content.Load<Texture2D>("Controls/bstar");
                 // A star count of 0 or less leaves every star empty, and a count above 5 fills all
                 // of them.
                 if(i < LevelStats.GetStars(levelButton.GetNumber())) {
-                    star = BaseScreen.Conten.Load<Texture2D>("Controls/star"); 
+                    star = BaseScreen.Content.Load<Texture2D>("Controls/star"); 
                 }
-                if (BaseScreen.Conten != null) {
+                if (BaseScreen.Content != null) {
                     // Stars sit 16 apart and 66 below the button's top-left corner.
                     spriteBatch.Draw(star, new Vector2(levelButton.Position.X + i*16, levelButton.Position.Y  + 66), null, Color.White,  
                                     0.0f ,Vector2.Zero, 1f, SpriteEffects.None, 0.0f);
