@@ -294,7 +294,7 @@ namespace Fighter.Characters
 			get { return 3; }
 		}
 		
-		public virtual int JumpPunchDamage {
+		public virtual int JumpKickDamage {
 			get { return 3; }
 		}
 		

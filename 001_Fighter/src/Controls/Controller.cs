@@ -14,7 +14,7 @@ namespace Fighter.Controls
     class Controller
     {
 
-        static bool buttonPressed = false;
+        static bool punchPressed = false;
         static bool rightPressed = false;
         static bool leftPressed = false;
         static bool upPressed = false;
@@ -29,7 +29,7 @@ namespace Fighter.Controls
         public static void Update(GameTime gameTime)
         {
             BasicCharacter player = MainGame.GetInstance().GetPlayer1();
-            buttonPressed = false;
+            punchPressed = false;
             rightPressed = false;
             leftPressed = false;
             upPressed = false;
@@ -52,9 +52,9 @@ namespace Fighter.Controls
                     // light up.
                     foreach (TouchLocation touch in gestures)
                     {
-                        if (!buttonPressed)
-                            buttonPressed = PunchButton.GetInstance().OnEvent(touch);
-                        if (!buttonPressed && !jumpPressed)
+                        if (!punchPressed)
+                            punchPressed = PunchButton.GetInstance().OnEvent(touch);
+                        if (!punchPressed && !jumpPressed)
                             jumpPressed = ButtonJump.GetInstance().OnEvent(touch);
                         if (!IsMovePressed())
                             rightPressed = ButtonRight.GetInstance().OnEvent(touch);
@@ -70,7 +70,7 @@ namespace Fighter.Controls
                 }
                 // Punch takes priority over movement; a jump without punch goes through
                 // ProcessMove.
-                if (!buttonPressed)
+                if (!punchPressed)
                 {
                     ProcessMove(player);
                 }

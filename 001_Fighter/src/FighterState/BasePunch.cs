@@ -177,17 +177,17 @@ namespace Fighter.FighterState
             if (IsAttackFrame() && !IsApplied)
             {
                 string attackedPart;
-                string attackingStuff;
-                if (IsTargetHit(out attackedPart, out attackingStuff))
+                string attackPart;
+                if (IsTargetHit(out attackedPart, out attackPart))
                 {
                     if (IsBlocked(attackedPart))
                     {
-                        ApplyBlockHit(attackingStuff);
+                        ApplyBlockHit(attackPart);
                     }
                     else
                     {
                         ApplyHit();
-                        CreateEfect(attackingStuff, attackedPart);
+                        CreateEfect(attackPart, attackedPart);
                         PlayPunchSound();
                     }
                 }
@@ -223,13 +223,13 @@ namespace Fighter.FighterState
         /// A blocked strike clears the enemy's counter and marks the strike applied so it cannot
         /// also deal damage.
         /// </summary>
-        protected void ApplyBlockHit(string hitPart)
+        protected void ApplyBlockHit(string attackPart)
         {
             if (hitApplied)
                 return;
             owner.Enemy.Counter.Clear();
             hitApplied = true;
-            PlayPunchBlockedSound(hitPart);
+            PlayPunchBlockedSound(attackPart);
         }
 
         protected virtual void ApplyHit()
@@ -281,14 +281,14 @@ namespace Fighter.FighterState
             soundPlayed = true;
         }
 
-        protected void PlayPunchBlockedSound(string hitPart)
+        protected void PlayPunchBlockedSound(string attackPart)
         {
             if (soundPlayed)
                 return;
             soundPlayed = true;
             // The sword sound needs both a sword attacking part and an enemy of a sword-carrying
             // type.
-            if (IsWeapon(hitPart) && HasWeapon(owner.Enemy))
+            if (IsWeapon(attackPart) && HasWeapon(owner.Enemy))
             {
                 Sound.PlaySwordBlockSound();
             }
@@ -298,9 +298,9 @@ namespace Fighter.FighterState
             }
         }
 
-        private static bool IsWeapon(string hitPart)
+        private static bool IsWeapon(string attackPart)
         {
-            return hitPart == "sword" || hitPart == "sword2";
+            return attackPart == "sword" || attackPart == "sword2";
         }
 
         private static bool HasWeapon(BasicFighter b)
@@ -325,7 +325,7 @@ namespace Fighter.FighterState
                 case CharacterState.ForwardPunch:
                     return owner.ForwardPunchDamage;
                 case CharacterState.JumpKick:
-                    return owner.JumpPunchDamage;
+                    return owner.JumpKickDamage;
                 case CharacterState.SeatPunch:
                     return owner.SeatPunchDamage;
                 default:

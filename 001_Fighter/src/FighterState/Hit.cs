@@ -80,9 +80,9 @@ namespace Fighter.FighterState
             }
         }
 
-        public override CharacterState TransitTo(CharacterCommand newState)
+        public override CharacterState TransitTo(CharacterCommand command)
         {
-            if (newState == CharacterCommand.Out)
+            if (command == CharacterCommand.Out)
                 return CharacterState.Out;
             // Standing also needs the delay from the last damage to pass, measured by wall clock
             // from Run.

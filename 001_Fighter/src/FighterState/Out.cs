@@ -53,7 +53,7 @@ namespace Fighter.FighterState
             this.owner.SetOutEnergy();
         }
 
-        public override CharacterState TransitTo(CharacterCommand newState)
+        public override CharacterState TransitTo(CharacterCommand command)
         {
             // Stays down until the game returns to play or a round start.
             if (StateController.GetState() == GameState.Play || StateController.GetState() == GameState.RoundStart1 || 

@@ -26,9 +26,9 @@ namespace Fighter.FighterState
             return "seat_hit";
         }
 
-        public override CharacterState TransitTo(CharacterCommand newState)
+        public override CharacterState TransitTo(CharacterCommand command)
         {
-            if (newState == CharacterCommand.Out)
+            if (command == CharacterCommand.Out)
                 return CharacterState.Out;
             if ((double)owner.XSpeed == 0.0 && owner.IsOnGround() && System.DateTime.Now.Subtract(this.startTime).TotalMilliseconds > (double)owner.LastDelay)
                 return CharacterState.Seating;

@@ -117,7 +117,7 @@ namespace Fighter.FighterState
             this.owner.YAcc = 0.002f;
         }
 
-        public virtual CharacterState TransitTo(CharacterCommand newState)
+        public virtual CharacterState TransitTo(CharacterCommand command)
         {
             return CharacterState.Standing;
         }

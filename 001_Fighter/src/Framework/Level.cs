@@ -539,16 +539,16 @@ namespace Fighter.Framework
         /// </summary>
         private int CalculateStars()
         {
-            int baseStart = 5;
+            int stars = 5;
 
-            baseStart -= numberOfKnockouts;
+            stars -= numberOfKnockouts;
 
             if (!hardMode)
             {
-                baseStart -= 2;
+                stars -= 2;
             }
 
-            return Math.Max(1, baseStart);
+            return Math.Max(1, stars);
 
         }
 

@@ -38,7 +38,7 @@ namespace Fighter.Framework
         private GraphicsDevice gDevice;
         private bool adsEnabled;
 
-        private static Microsoft.Xna.Framework.AndroidGameActivity ac;
+        private static Microsoft.Xna.Framework.AndroidGameActivity activity;
         public bool AdsEnabled
         {
             get
@@ -93,12 +93,12 @@ namespace Fighter.Framework
         /// </summary>
         public static void SetActivity(Microsoft.Xna.Framework.AndroidGameActivity a)
         {
-            MainGame.ac = a;
+            MainGame.activity = a;
         }
 
         public static Microsoft.Xna.Framework.AndroidGameActivity GetActivity()
         {
-            return MainGame.ac;
+            return MainGame.activity;
         }
         public Microsoft.Xna.Framework.Game GetGame()
         {

@@ -147,7 +147,7 @@ namespace Fighter.Indicators
         {
             // States with no banner texture draw nothing and also skip Update, so they take no
             // input.
-            Texture2D texture = GetText();
+            Texture2D texture = GetTexture();
             if (texture != null)
             {
                 Update();
@@ -180,7 +180,7 @@ namespace Fighter.Indicators
         }
 
 
-        private Texture2D GetText()
+        private Texture2D GetTexture()
         {
             switch (st)
             {

@@ -8,8 +8,8 @@ namespace Fighter.FighterState.Legend
     /// </summary>
     public class HighPunch : BaseHighPunch
     {
-        private bool rightApplied = false;
-        private bool leftApplied = false;
+        private bool secondApplied = false;
+        private bool firstApplied = false;
         public bool firstSound = false, secondSound = false;
         /// <summary>
         /// The second strike frame is also reported as AttackFrame.
@@ -36,7 +36,7 @@ namespace Fighter.FighterState.Legend
         /// </summary>
         public override bool IsApplied
         {
-            get { return rightApplied && leftApplied; }
+            get { return secondApplied && firstApplied; }
         }
 
         /// <summary>
@@ -45,7 +45,7 @@ namespace Fighter.FighterState.Legend
         public override void Run()
         {
             base.Run();
-            rightApplied = leftApplied = false;
+            secondApplied = firstApplied = false;
             firstSound = secondSound = false;
         }
 
@@ -77,9 +77,9 @@ namespace Fighter.FighterState.Legend
         protected override void SetApplied()
         {
             if (owner.CurrentKeyframe == firstFrame)
-                leftApplied = true;
+                firstApplied = true;
             if (owner.CurrentKeyframe == secondFrame)
-                rightApplied = true;
+                secondApplied = true;
         }
 
         protected override bool IsSoundPlayed()
@@ -114,7 +114,7 @@ namespace Fighter.FighterState.Legend
         {
             hitPart = string.Empty;
             attackPart = "right_foot";
-            if (owner.CurrentKeyframe == firstFrame && !leftApplied)
+            if (owner.CurrentKeyframe == firstFrame && !firstApplied)
             {
                 if (Framework.Collision.Intersects(owner, attackPart, owner.Enemy, "head"))
                 {
@@ -127,7 +127,7 @@ namespace Fighter.FighterState.Legend
                     return true;
                 }
             }
-            if (owner.CurrentKeyframe == secondFrame && !rightApplied)
+            if (owner.CurrentKeyframe == secondFrame && !secondApplied)
             {               
                 if (Framework.Collision.Intersects(owner, attackPart, owner.Enemy, "head"))
                 {

@@ -8,8 +8,8 @@ namespace Fighter.FighterState.Legend
     /// </summary>
     public class LowPunch: BaseLowPunch
     {
-        private bool rightApplied = false;
-        private bool leftApplied = false;
+        private bool secondApplied = false;
+        private bool firstApplied = false;
         public bool firstSound = false, secondSound = false;
         private const int firstFrame = 23;
         private const int secondFrame = 41;
@@ -34,7 +34,7 @@ namespace Fighter.FighterState.Legend
         /// </summary>
         public override bool IsApplied
         {
-            get { return rightApplied && leftApplied; }
+            get { return secondApplied && firstApplied; }
         }
 
         /// <summary>
@@ -43,7 +43,7 @@ namespace Fighter.FighterState.Legend
         public override void Run()
         {
             base.Run();
-            rightApplied = leftApplied = false;
+            secondApplied = firstApplied = false;
             firstSound = secondSound = false;
         }
 
@@ -53,9 +53,9 @@ namespace Fighter.FighterState.Legend
         protected override void SetApplied()
         {
             if (owner.CurrentKeyframe == firstFrame)
-                leftApplied = true;
+                firstApplied = true;
             if (owner.CurrentKeyframe == secondFrame)
-                rightApplied = true;
+                secondApplied = true;
         }
 
         protected override bool IsSoundPlayed()
@@ -87,7 +87,7 @@ namespace Fighter.FighterState.Legend
         {
             hitPart = string.Empty;
             attackPart = "right_foot";
-            if (owner.CurrentKeyframe == firstFrame && !leftApplied)
+            if (owner.CurrentKeyframe == firstFrame && !firstApplied)
             {
                 if (Framework.Collision.Intersects(owner, attackPart, owner.Enemy, "right_low_leg"))
                 {
@@ -100,7 +100,7 @@ namespace Fighter.FighterState.Legend
                     return true;
                 }
             }
-            if (owner.CurrentKeyframe == secondFrame && !rightApplied)
+            if (owner.CurrentKeyframe == secondFrame && !secondApplied)
             {
                 if (Framework.Collision.Intersects(owner, attackPart, owner.Enemy, "head"))
                 {

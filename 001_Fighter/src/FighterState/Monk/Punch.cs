@@ -9,8 +9,8 @@ namespace Fighter.FighterState.Monk
   /// </summary>
   class Punch : BasePunch
   {
-    private bool rightApplied;
-    private bool rightApplied2;
+    private bool firstApplied;
+    private bool secondApplied;
     public bool firstSound;
     public bool secondSound;
 
@@ -32,7 +32,7 @@ namespace Fighter.FighterState.Monk
     {
       get
       {
-        return rightApplied && rightApplied2;
+        return firstApplied && secondApplied;
       }
     }
 
@@ -43,8 +43,8 @@ namespace Fighter.FighterState.Monk
     public override void Run()
     {
       base.Run();
-      rightApplied = false;
-      rightApplied2 = false;
+      firstApplied = false;
+      secondApplied = false;
       firstSound = false;
       secondSound = false;
     }
@@ -56,11 +56,11 @@ namespace Fighter.FighterState.Monk
     {
       if (owner.CurrentKeyframe == 19)
       {
-        rightApplied = true;
+        firstApplied = true;
       }
       if (owner.CurrentKeyframe == 28)
       {
-        rightApplied2 = true;
+        secondApplied = true;
       }
     }
     /// <summary>
@@ -68,7 +68,7 @@ namespace Fighter.FighterState.Monk
     /// </summary>
     protected override bool IsSoundPlayed()
     {
-      return rightApplied2 && rightApplied;
+      return secondApplied && firstApplied;
     }
     protected override void SetSoundPlayed()
     {
@@ -88,7 +88,7 @@ namespace Fighter.FighterState.Monk
 
       // Both keyframes use the same right-fist test against the head. A strike already applied
       // is skipped, so a keyframe held over several updates cannot hit twice.
-      if (owner.CurrentKeyframe == 19 && !rightApplied || owner.CurrentKeyframe == 28 && !rightApplied2)
+      if (owner.CurrentKeyframe == 19 && !firstApplied || owner.CurrentKeyframe == 28 && !secondApplied)
       {
         if (Collision.Intersects(this.owner, "right_fist", this.owner.Enemy, "head"))
         {

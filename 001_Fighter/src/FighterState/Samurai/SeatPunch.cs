@@ -12,8 +12,8 @@ namespace Fighter.FighterState.Samurai
 	/// </summary>
 	internal class SeatPunch : BaseSeatPunch
 	{
-		private bool rightApplied;
-		private bool leftApplied;
+		private bool secondApplied;
+		private bool firstApplied;
 		public bool firstSound;
 		public bool secondSound;
 		private const int firstFrame = 26;
@@ -27,26 +27,26 @@ namespace Fighter.FighterState.Samurai
 			get {
 				// Applied only after both strikes, so the second hit is still checked once the
 				// first has landed.
-				return this.leftApplied && this.rightApplied;
+				return this.firstApplied && this.secondApplied;
 			}
 		}
 		
 		public override void Run() {
 			// Flags are cleared after base.Run, so they start false for each new attack.
 			base.Run();
-			rightApplied = false;
-			leftApplied = false;
+			secondApplied = false;
+			firstApplied = false;
 			firstSound = false;
 			secondSound = false;
 		}
 		
 		protected override void SetApplied() {
 			if (owner.CurrentKeyframe == firstFrame) {
-				leftApplied = true;
+				firstApplied = true;
 			}
 			
 			if (owner.CurrentKeyframe == secondFrame) {
-				rightApplied = true;
+				secondApplied = true;
 			}
 		}
 		
@@ -86,7 +86,7 @@ namespace Fighter.FighterState.Samurai
 			
 			// A strike already applied is skipped, so a keyframe held over several updates cannot
 			// hit twice.
-			if (owner.CurrentKeyframe == firstFrame ? leftApplied : rightApplied) {
+			if (owner.CurrentKeyframe == firstFrame ? firstApplied : secondApplied) {
 				return false;
 			}
 			

@@ -13,8 +13,8 @@ namespace Fighter.FighterState.Shadow
     /// </summary>
     public class HighPunch : BaseHighPunch
     {
-        bool rightApplied = false;
-        bool leftApplied = false;
+        bool secondApplied = false;
+        bool firstApplied = false;
         public bool firstSound = false;
         public bool secondSound = false;
 
@@ -45,7 +45,7 @@ namespace Fighter.FighterState.Shadow
         }
         public override bool IsApplied
         {
-            get { return rightApplied && leftApplied; }
+            get { return secondApplied && firstApplied; }
         }
 
         public override void Run()
@@ -53,8 +53,8 @@ namespace Fighter.FighterState.Shadow
             base.Run();
             // The per-swing flags are cleared after the base start-up. A new swing can then hit
             // and sound twice again.
-            this.rightApplied = false;
-            this.leftApplied = false;
+            this.secondApplied = false;
+            this.firstApplied = false;
             this.firstSound = false;
             this.secondSound = false ;
         }
@@ -65,11 +65,11 @@ namespace Fighter.FighterState.Shadow
             // strike unapplied.
             if (owner.CurrentKeyframe == firstFrame)
             {
-                leftApplied = true;
+                firstApplied = true;
             }
             if (owner.CurrentKeyframe == secondFrame )
             {
-                rightApplied = true;
+                secondApplied = true;
             }
         }
 
@@ -105,7 +105,7 @@ namespace Fighter.FighterState.Shadow
             hitPart = string.Empty;
             attackPart = "right_foot";
             // The applied flag stops a second hit while the animation stays on the same keyframe.
-            if (owner.CurrentKeyframe == firstFrame && !leftApplied)
+            if (owner.CurrentKeyframe == firstFrame && !firstApplied)
             {
                 if (Collision.Intersects(owner, "right_foot", owner.Enemy, "head"))
                 {
@@ -118,7 +118,7 @@ namespace Fighter.FighterState.Shadow
                     return true;
                 }
             }
-            if (owner.CurrentKeyframe == secondFrame && !rightApplied)
+            if (owner.CurrentKeyframe == secondFrame && !secondApplied)
             {
                 if (Collision.Intersects(owner, "right_foot", owner.Enemy, "head"))
                 {

@@ -13,8 +13,8 @@ namespace Fighter.FighterState.Shadow
     /// </summary>
     public class LowPunch : BaseLowPunch
     {
-        bool rightApplied = false;
-        bool leftApplied = false;
+        bool secondApplied = false;
+        bool firstApplied = false;
         public bool firstSound = false;
         public bool secondSound = false;
 
@@ -46,15 +46,15 @@ namespace Fighter.FighterState.Shadow
 
         public override bool IsApplied
         {
-            get { return rightApplied && leftApplied; }
+            get { return secondApplied && firstApplied; }
         }
 
         public override void Run()
         {
             // Resets the per-swing flags after the base start-up.
             base.Run();
-            this.rightApplied = false;
-            this.leftApplied = false;
+            this.secondApplied = false;
+            this.firstApplied = false;
             this.firstSound = false;
             this.secondSound = false;
         }
@@ -63,11 +63,11 @@ namespace Fighter.FighterState.Shadow
         {
             if (owner.CurrentKeyframe == firstFrame)
             {
-                leftApplied = true;
+                firstApplied = true;
             }
             if (owner.CurrentKeyframe == secondFrame)
             {
-                rightApplied = true;
+                secondApplied = true;
             }
         }
 
@@ -101,8 +101,8 @@ namespace Fighter.FighterState.Shadow
         {
             hitPart = string.Empty;
             attackPart = "sword";
-            // The leftApplied flag limits the first strike to one hit.
-            if (owner.CurrentKeyframe == firstFrame && !leftApplied )
+            // The firstApplied flag limits the first strike to one hit.
+            if (owner.CurrentKeyframe == firstFrame && !firstApplied )
             {
                 if (Collision.Intersects(owner, attackPart, owner.Enemy, "up_torso"))
                 {
@@ -115,8 +115,8 @@ namespace Fighter.FighterState.Shadow
                     return true;
                 }
             }
-            // The rightApplied flag limits the second strike to one hit.
-            if (owner.CurrentKeyframe == secondFrame && !rightApplied )
+            // The secondApplied flag limits the second strike to one hit.
+            if (owner.CurrentKeyframe == secondFrame && !secondApplied )
             {
                 if (Collision.Intersects(owner, attackPart, owner.Enemy, "up_torso"))
                 {

@@ -18,9 +18,9 @@ namespace Fighter.Screens.Buttons
 	{
         public static List<PlayerButton> all = new List<PlayerButton>();
         /// <summary>
-        /// Despite its name, this colour is an opaque grey tint, because alpha is 255.
+        /// An opaque grey tint (alpha 255) for unselected and locked slots.
         /// </summary>
-        public static Color halfTransparent = new Color(150, 150, 150, 255);
+        public static Color greyTint = new Color(150, 150, 150, 255);
         
         private bool selected;
         private BasicCharacter character;
@@ -115,14 +115,14 @@ namespace Fighter.Screens.Buttons
             // An enabled button that is not selected gets the grey tint; that colour is also
             // passed on to the character drawn on it.
             if(!selected && enabled ) {  
-                textureColor = halfTransparent;
+                textureColor = greyTint;
                 spriteBatch.Draw(texture, drawBkgPos, null, textureColor, 0.0f ,Vector2.Zero, 1f, SpriteEffects.None, 0.0f);
             }
             else if(enabled) {
                 spriteBatch.Draw(texture2, drawBkgPos, null, Color.White, 0.0f ,Vector2.Zero, 1f, SpriteEffects.None, 0.0f);
             }
             else {
-                spriteBatch.Draw(lockedTxt, drawBkgPos, null, halfTransparent, 0.0f ,Vector2.Zero, 1f, SpriteEffects.None, 0.0f);
+                spriteBatch.Draw(lockedTxt, drawBkgPos, null, greyTint, 0.0f ,Vector2.Zero, 1f, SpriteEffects.None, 0.0f);
             }   
             
             spriteBatch.End();
