@@ -9,7 +9,7 @@ using System.Collections.Generic;
 namespace Fighter.Screens
 {
     /// <summary>
-    /// Character-select screen singleton. Picking is left to SelectControlcs, and this screen adds
+    /// Character-select screen singleton. Picking is left to SelectControls, and this screen adds
     /// menu, easy and play buttons.
     /// </summary>
     class SelectPlayerScreen : BaseScreen
@@ -52,11 +52,11 @@ namespace Fighter.Screens
         /// </summary>
         public static void Reset() {
             instance = null;
-            SelectControlcs.GetInstance().Reset();
+            SelectControls.GetInstance().Reset();
         }
 
         public void Init() {
-            SelectControlcs.GetInstance().Init();
+            SelectControls.GetInstance().Init();
         }
 
         /// <summary>
@@ -64,7 +64,7 @@ namespace Fighter.Screens
         /// </summary>
         public void Refresh() {
             SetTime();
-            SelectControlcs.GetInstance().Refresh();
+            SelectControls.GetInstance().Refresh();
         }
          
         public override void Draw(SpriteBatch sp)
@@ -79,7 +79,7 @@ namespace Fighter.Screens
 
             sp.End();
 
-            SelectControlcs.GetInstance().Draw(sp);
+            SelectControls.GetInstance().Draw(sp);
         }
 
         public override void UpdateInput()
@@ -91,11 +91,11 @@ namespace Fighter.Screens
                 List<TouchLocation> gestures = MainGame.GetInstance().Manager.Gestures;
                 foreach (var gesture in gestures)
                 {
-                    // Only a touch that none of the three buttons takes reaches SelectControlcs,
+                    // Only a touch that none of the three buttons takes reaches SelectControls,
                     // and only once.
                     if (!easyBtn.OnEvent(gesture) && !playBtn.OnEvent(gesture) && !menuBtn.OnEvent(gesture))
                     {
-                        SelectControlcs.GetInstance().UpdateInput(gesture);
+                        SelectControls.GetInstance().UpdateInput(gesture);
                     }
                 }
             }
@@ -103,7 +103,7 @@ namespace Fighter.Screens
 
         public override void Update(GameTime gt)
         {
-            SelectControlcs.GetInstance().Update(gt);
+            SelectControls.GetInstance().Update(gt);
             UpdateInput();
         }
 

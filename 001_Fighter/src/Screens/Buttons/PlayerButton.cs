@@ -53,7 +53,7 @@ namespace Fighter.Screens.Buttons
         }
         
         /// <summary>
-        /// This is the horizontal scroll shift that SelectControlcs adds to the fixed position when
+        /// This is the horizontal scroll shift that SelectControls adds to the fixed position when
         /// drawing and hit testing.
         /// </summary>
         public float Offset {

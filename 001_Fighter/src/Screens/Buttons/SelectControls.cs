@@ -14,9 +14,9 @@ namespace Fighter.Screens.Buttons
     /// Singleton that builds the picker row and handles its drag and inertial scrolling. Slot 0 is
     /// the Karate fighter and slots 1 to 18 are the level enemies.
     /// </summary>
-    internal class SelectControlcs
+    internal class SelectControls
     {
-        private static SelectControlcs instance;
+        private static SelectControls instance;
         
         private int touchId;
         private float touchMove;
@@ -27,12 +27,12 @@ namespace Fighter.Screens.Buttons
         private bool initialized;
         private float currentX = 130;
         
-        public SelectControlcs() {   
+        public SelectControls() {   
         }
         
-        public static SelectControlcs GetInstance() {
+        public static SelectControls GetInstance() {
             if(instance == null) {
-                instance = new SelectControlcs();
+                instance = new SelectControls();
             }
             return instance;
         }
