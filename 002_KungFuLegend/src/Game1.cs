@@ -58,7 +58,7 @@ namespace KungFuLegend
 		    					adType = 1;
 		    				}
 		    				lastDisplayTime = DateTime.Now;
-						}catch(Exception e){
+						}catch(Exception){
 							
 						}
 						

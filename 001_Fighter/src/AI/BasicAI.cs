@@ -105,10 +105,9 @@ namespace Fighter.AI
                 return JumpForward();
             }
 
-            CharacterCommand blockCommand = CharacterCommand.None;
             // Computed before the repeated-punch check but returned only after it, so escaping a
             // repeated punch takes priority over blocking.
-            blockCommand = GetBlockCommand();
+            CharacterCommand blockCommand = GetBlockCommand();
 
             var enemyRepeatingPunch = GetRepeatingEnemyPunch();
 
@@ -309,13 +308,13 @@ namespace Fighter.AI
                     && owner.Enemy.CurrentStateObject is BasePunch)
                     repeat = owner.Enemy.CurrentStateObject;
 
-                if (repeat != null && ((BasePunch)repeat).PrimaryBlock == CharacterState.Seating)
+                if (repeat != null && repeat.PrimaryBlock == CharacterState.Seating)
                     return CharacterCommand.Seat;
-                if (repeat != null && ((BasePunch)repeat).PrimaryBlock == CharacterState.TorsoBlock)
+                if (repeat != null && repeat.PrimaryBlock == CharacterState.TorsoBlock)
                     return CharacterCommand.TorsoBlock;
-                if (repeat != null && ((BasePunch)repeat).PrimaryBlock == CharacterState.HeadBlock)
+                if (repeat != null && repeat.PrimaryBlock == CharacterState.HeadBlock)
                     return CharacterCommand.HeadBlock;
-                if (repeat != null && ((BasePunch)repeat).PrimaryBlock == CharacterState.LowBlock)
+                if (repeat != null && repeat.PrimaryBlock == CharacterState.LowBlock)
                     return CharacterCommand.LowBlock;
             }
             return CharacterCommand.None;

@@ -467,7 +467,7 @@ namespace Fighter.Characters
         {
             float dist;
 
-            dist = (float)Math.Abs(Position.X - enemy.Position.X);
+            dist = Math.Abs(Position.X - enemy.Position.X);
 
             switch (c)
             {
@@ -508,7 +508,7 @@ namespace Fighter.Characters
         {
            // rand.Next(0, 10) excludes 10, so the next jump kick comes 0 to 9 whole seconds from
            // now.
-           this.nextJumpKickTime = DateTime.Now.AddSeconds(((double)rand.Next(0, 10)));
+           this.nextJumpKickTime = DateTime.Now.AddSeconds(rand.Next(0, 10));
         }
 
         #endregion

@@ -540,14 +540,6 @@ namespace Fighter.Characters
 				// Combo damage can drop health to zero, so the knock-out check runs again here.
 				SendToOut();
 				
-				if (this == MainGame.GetInstance().GetPlayer1()) {
-					
-					try {
-						TimeSpan ts = new TimeSpan(0, 0, 0, 0, 50);
-					} catch (Exception e) {
-					}
-				}
-				
 				return true;
 			}
 			
@@ -557,13 +549,6 @@ namespace Fighter.Characters
 		private void SendToOut() {
 			if (outLevel <= 0 && StateController.GetState() == GameState.Play) {
 				SetCommand(CharacterCommand.Out);
-				
-				if (this == MainGame.GetInstance().GetPlayer1()) {
-					try {
-						
-					} catch (Exception e) {
-					}
-				}
 			}
 			
 			

@@ -63,7 +63,7 @@ namespace Fighter.FighterState
             hitSuccess = false;
             owner.TransitionToAnimation(GetAnimation(), 0.001f);
             // Horizontal gap to the enemy when the kick starts, kept for subclasses.
-            startDistance = (int)Math.Abs((double)(owner.Position.X - owner.Enemy.Position.X));
+            startDistance = (int)Math.Abs(owner.Position.X - owner.Enemy.Position.X);
         }
 
         /// <summary>
@@ -85,7 +85,7 @@ namespace Fighter.FighterState
         /// </summary>
         protected override bool IsAttackFrame()
         {
-            if ((double)owner.XSpeed != 0.0)
+            if (owner.XSpeed != 0.0)
                 return owner.CurrentKeyframe >= FirstAttackFrame && owner.CurrentKeyframe <= LastAttackFrame;
             return owner.CurrentKeyframe == FirstAttackFrame;
         }

@@ -63,7 +63,7 @@ namespace Fighter.FighterState
             }
             ApplyHitSpeed(xFactor, 0.01f);
             // Only a positive vertical factor lifts the fighter.
-            if ((double)yFactor <= 0.0)
+            if (yFactor <= 0.0)
                 return;
             ApplyYSpeed(-1f * yFactor, 0.002f);
         }
@@ -71,9 +71,9 @@ namespace Fighter.FighterState
         public override void Update(GameTime gt)
         {
             // Once stopped and grounded, asks to stand or, with no OutLevel left, to go out.
-            if ((double)owner.XSpeed == 0.0 && owner.IsOnGround())
+            if (owner.XSpeed == 0.0 && owner.IsOnGround())
             {
-                if ((double)owner.OutLevel > 0.0)
+                if (owner.OutLevel > 0.0)
                     owner.SetCommand(CharacterCommand.Stand);
                 else
                     owner.SetCommand(CharacterCommand.Out);
@@ -86,7 +86,7 @@ namespace Fighter.FighterState
                 return CharacterState.Out;
             // Standing also needs the delay from the last damage to pass, measured by wall clock
             // from Run.
-            if ((double)owner.XSpeed == 0.0 && owner.IsOnGround() && System.DateTime.Now.Subtract(this.startTime).TotalMilliseconds > (double)owner.LastDelay)
+            if (owner.XSpeed == 0.0 && owner.IsOnGround() && System.DateTime.Now.Subtract(this.startTime).TotalMilliseconds > owner.LastDelay)
                 return CharacterState.Standing;
             return CharacterState.None;
         }

@@ -55,8 +55,6 @@ namespace Fighter.FighterState
         {
             jumped = false;
             owner.TransitionToAnimation(GetAnimation(), 0.05f);
-            Vector2 p = owner.Position;
-            int num = (int)Math.Abs((double)(p.X - owner.Enemy.Position.X));
         }
 
         public override void Update(GameTime gt)

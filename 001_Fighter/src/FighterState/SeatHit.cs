@@ -30,7 +30,7 @@ namespace Fighter.FighterState
         {
             if (command == CharacterCommand.Out)
                 return CharacterState.Out;
-            if ((double)owner.XSpeed == 0.0 && owner.IsOnGround() && System.DateTime.Now.Subtract(this.startTime).TotalMilliseconds > (double)owner.LastDelay)
+            if (owner.XSpeed == 0.0 && owner.IsOnGround() && System.DateTime.Now.Subtract(this.startTime).TotalMilliseconds > owner.LastDelay)
                 return CharacterState.Seating;
             return CharacterState.None;
         }

@@ -32,7 +32,7 @@ namespace Fighter.FighterState
         {
             // Arriving with sideways motion, typically from a landing, switches animation at once
             // instead of blending.
-            if ((double)owner.XSpeed != 0.0)
+            if (owner.XSpeed != 0.0)
             {
                 owner.ForceAnimationSwitch(GetAnimation());
                 // In the air the speed is kept so the fighter finishes the arc; Update stops it on
@@ -75,7 +75,7 @@ namespace Fighter.FighterState
                 return CharacterState.None;
             if (command == CharacterCommand.Stand)
                 return CharacterState.None;
-            if (!owner.IsOnGround() || !((double)owner.YSpeed == 0.0))
+            if (!owner.IsOnGround() || !(owner.YSpeed == 0.0))
                 return CharacterState.None;
             // A seat punch from standing crouches first.
             if (command == CharacterCommand.SeatPunch)

@@ -159,8 +159,8 @@ namespace Fighter.Framework
         {
             // With a 1200×720 viewport, (100,50) becomes (150,75).
             return new Vector2(
-                v.X * (float)this.graphicsDeviceManager.GraphicsDevice.Viewport.Width / (float)this.virtualWidth,
-                v.Y * (float)this.graphicsDeviceManager.GraphicsDevice.Viewport.Height / (float)this.virtualHeight);
+                v.X * this.graphicsDeviceManager.GraphicsDevice.Viewport.Width / this.virtualWidth,
+                v.Y * this.graphicsDeviceManager.GraphicsDevice.Viewport.Height / this.virtualHeight);
         }
 
 
@@ -172,8 +172,8 @@ namespace Fighter.Framework
             // With a 1200×720 viewport both factors are 1.5. Width and height are scaled
             // separately, so a viewport of a different shape stretches the layout.
             scaleMatrix = Matrix.CreateScale(
-              (float)graphicsDeviceManager.GraphicsDevice.Viewport.Width / (float)this.virtualWidth,
-                (float)graphicsDeviceManager.GraphicsDevice.Viewport.Height / (float)this.virtualHeight,
+              graphicsDeviceManager.GraphicsDevice.Viewport.Width / this.virtualWidth,
+                graphicsDeviceManager.GraphicsDevice.Viewport.Height / this.virtualHeight,
                 1);
         }
 
@@ -196,7 +196,7 @@ namespace Fighter.Framework
         /// </summary>
         protected float GetVirtualAspectRatio()
         {
-            return (float)this.virtualWidth / (float)this.virtualHeight;
+            return this.virtualWidth / this.virtualHeight;
         }
 
 

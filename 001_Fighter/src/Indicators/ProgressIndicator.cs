@@ -80,12 +80,12 @@ namespace Fighter.Indicators
             iterationRendered = true;
             sp.Draw(texture, pos, Color.White);
 
-            Rectangle rect = new Rectangle((int) barPos.X, (int) barPos.Y,(int)300, 5);
+            Rectangle rect = new Rectangle((int) barPos.X, (int) barPos.Y,300, 5);
 
             sp.Draw(progressTexture, rect, Color.Black);
 
             // The fill is count/limit of 300 pixels. With limit 15 and count 6, the width is 120.
-            rect = new Rectangle((int)barPos.X, (int)barPos.Y, (int) ((float)(count) / (float) (limit) * 300), 5);
+            rect = new Rectangle((int)barPos.X, (int)barPos.Y, (int) ((float)count / limit * 300), 5);
 
             sp.Draw(progressTexture, rect, Color.White);
         }

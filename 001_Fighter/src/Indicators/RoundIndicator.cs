@@ -97,7 +97,7 @@ namespace Fighter.Indicators
                 // The fall is measured from changeTime, not from the last frame, and added to the
                 // current Y. The step grows each frame, so the banner speeds up until it reaches
                 // StopLevel.
-                float newY = position.Y + (float)((double)speed * (DateTime.Now.Subtract(changeTime).TotalMilliseconds / 50));
+                float newY = position.Y + (float)(speed * (DateTime.Now.Subtract(changeTime).TotalMilliseconds / 50));
                 if (newY > StopLevel)
                 {
                     newY = StopLevel;

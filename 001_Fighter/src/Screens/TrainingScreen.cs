@@ -147,8 +147,6 @@ namespace Fighter.Screens
             {
                 BasicCharacter p1 = MainGame.GetInstance().GetPlayer1();
 
-                p1 = MainGame.GetInstance().GetPlayer1();
-
                 p1.Reset();
 
                 p1.Position = new Vector2(300, 200 - p1.GetYAdjustment());
@@ -173,7 +171,6 @@ namespace Fighter.Screens
 
         private void LoadPlayersStep(GameTime gt)
         {
-            BasicCharacter p1 = MainGame.GetInstance().GetPlayer1();
             // Waits until the bar has drawn the last step. This gives one load step per drawn
             // frame, so the bar moves between blocking loads.
             if (!ProgressIndicator.GetInstance().IsIterationRendered && !MainGame.GetInstance().GetPlayer1().AllLoaded ) 

@@ -43,9 +43,7 @@ namespace Fighter.Screens.Buttons
                     TouchPanel.ReleaseAllTouches();
                     StateController.SetState(GameState.Dialog);
 
-                    Intent intent=null;
-                    
-                    intent = new Intent(Intent.ActionView, Android.Net.Uri.Parse("market://details?id=com.evritro.kungfu"));
+                    Intent intent = new Intent(Intent.ActionView, Android.Net.Uri.Parse("market://details?id=com.evritro.kungfu"));
                         
                         MainGame.GetActivity().StartActivity(intent);
                 }

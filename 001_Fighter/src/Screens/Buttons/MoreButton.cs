@@ -39,10 +39,9 @@ namespace Fighter.Screens.Buttons
                     // game, so the press is not replayed on return.
                     TouchPanel.ReleaseAllTouches();
                     StateController.SetState(Framework.GameState.Dialog);
-                    Intent intent = null;
                     // The market: scheme needs a store app to handle it; any exception from the
                     // start is swallowed and the state stays Dialog.
-                    intent = new Intent(Intent.ActionView, Android.Net.Uri.Parse("market://details?id=com.selterex.submarine"));
+                    Intent intent = new Intent(Intent.ActionView, Android.Net.Uri.Parse("market://details?id=com.selterex.submarine"));
                     MainGame.GetActivity().StartActivity(intent);
                 }
                 catch(Exception) {                    

@@ -44,7 +44,6 @@ namespace Fighter.Screens.Buttons
                 PlayerButton.all.Clear();
 
                 Texture2D normalState = BaseScreen.Content.Load<Texture2D>("Controls/playerBtn");
-                Texture2D selectedState = BaseScreen.Content.Load<Texture2D>("Controls/playerBtn");
                 Texture2D disabled = BaseScreen.Content.Load<Texture2D>("Controls/playerBtn");
 
                 PlayerButton.AddButton(new Karate(MainGame.GetInstance().GetContent(), true), 
@@ -111,7 +110,7 @@ namespace Fighter.Screens.Buttons
 
         public void Update(GameTime gt) {
             // Inertia runs only while no finger is dragging.
-            if (speed != 0 && !move && !move) {
+            if (speed != 0 && !move) {
                 offset += speed*gt.ElapsedGameTime.Milliseconds; 
                 foreach (PlayerButton pb in PlayerButton.all) {
                     pb.Offset += speed*gt.ElapsedGameTime.Milliseconds;
@@ -137,7 +136,6 @@ namespace Fighter.Screens.Buttons
         }
 
         public void UpdateInput(TouchLocation touchLocation) {
-            var touchCollection = MainGame.GetInstance().Manager.Gestures;
             // On press, drag state is reset and the touch is offered to buttons until one of them
             // consumes it.
             if (touchLocation.State == TouchLocationState.Pressed) {
