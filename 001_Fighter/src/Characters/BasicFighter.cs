@@ -197,7 +197,7 @@ namespace Fighter.Characters
 		}
 		
 		public virtual int MinHighPunchDistance {
-			get { return MaxOutLevel; }
+			get { return 20; }
 		}
 		
 		public virtual int MaxHighPunchDistance {
@@ -242,7 +242,7 @@ namespace Fighter.Characters
 		
 		/// <summary>
 		/// Nearest and farthest ranges over all five strikes; with the defaults Min is 20
-		/// (MinHighPunchDistance returns MaxOutLevel) and Max is 100.
+		/// (MinHighPunchDistance) and Max is 100.
 		/// </summary>
 		public int MinFightDistance {
 			get {

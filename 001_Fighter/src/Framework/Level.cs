@@ -414,10 +414,10 @@ namespace Fighter.Framework
             BasicCharacter player1 = MainGame.GetInstance().GetPlayer1();
 
             player1.Position = new Vector2(player1.Position.X, 200 - player1.GetYAdjustment());
-            player1.OutLevel = 20;
+            player1.OutLevel = BasicFighter.MaxOutLevel;
 
             character.Position = new Vector2(character.Position.X, 200 - character.GetYAdjustment());
-            character.OutLevel = 20;
+            character.OutLevel = BasicFighter.MaxOutLevel;
 
             player1.SetCommand(FighterState.CharacterCommand.Stand);
             character.SetCommand(FighterState.CharacterCommand.Stand);

@@ -41,9 +41,9 @@ namespace Fighter.Framework
 			}
 			
 			// The listener has already been told LevelComplete, but when the last unlocked level
-			// is 19 the stored state becomes GameComplete.
+			// is MAX_LEVEL the stored state becomes GameComplete.
 			if (s == GameState.LevelComplete) {
-				if (PersistedState.GetLastUnlocked() == 19) {
+				if (PersistedState.GetLastUnlocked() == PersistedState.MAX_LEVEL) {
 					s = GameState.GameComplete;
 				}
 			}

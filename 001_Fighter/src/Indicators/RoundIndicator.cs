@@ -80,7 +80,7 @@ namespace Fighter.Indicators
         {
             if (st == GameState.GameComplete)
             {
-                this.position = new Vector2(110, 10);
+                this.position = new Vector2(XLevelGameComplete, 10);
                 this.speed = 0;
             }
             else

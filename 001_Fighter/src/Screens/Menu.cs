@@ -50,7 +50,7 @@ namespace Fighter.Screens
 
             // Puts the buttons in rows of five, 100 pixels apart, starting at x 360 and stepping
             // 90. Button 6 starts row two at (360, 105). The last row holds only four.
-            for (int i = 0; i < 19; i += 1)
+            for (int i = 0; i < PersistedState.MAX_LEVEL; i += 1)
             {
                 if (i == 5)
                 {
@@ -125,9 +125,8 @@ namespace Fighter.Screens
 
             sp.Begin(SpriteSortMode.BackToFront, null, null, null, null, null, MainGame.GetInstance().Manager.Scale);
 
-            // Fixed at 19 to match the constructor. Changing the level count means changing both
-            // places.
-            for (int i = 0; i < 19; i += 1)
+            // One button per level, as the constructor builds them.
+            for (int i = 0; i < PersistedState.MAX_LEVEL; i += 1)
             {
                 buttons[i].Draw(sp);
             }
