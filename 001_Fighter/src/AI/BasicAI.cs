@@ -182,7 +182,7 @@ namespace Fighter.AI
         private bool IsTimeToAttack()
         {
             // The wait between attacks is GetAttackDelay scaled by LevelFactor; for example, a
-            // delay of 500 with a factor of 0.8 gives 400 ms.
+            // delay of 500 in easy mode, factor 3, gives 1500 ms.
             return DateTime.Now.Subtract(attackCommandTime).TotalMilliseconds > owner.GetAttackDelay() * owner.LevelFactor;
         }
 
@@ -493,7 +493,7 @@ namespace Fighter.AI
         private State GetRepeatingEnemyPunch()
         {
             var hist = owner.Enemy.GetStateHistory();
-            // The enemy counts as repeating when its four most recent history entries are the same
+            // The enemy counts as repeating when its first four history entries are the same
             // BasePunch instance; it compares references, not values.
             if ( hist.Count > 3 && hist[0] is BasePunch && hist[0] == hist[1] &&
                 hist[0] == hist[2] && hist[0] == hist[3] )

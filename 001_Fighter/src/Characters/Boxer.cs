@@ -142,8 +142,7 @@ namespace Fighter.Characters
         }
 
         /// <summary>
-        /// The approach jump band is 110 to 150 and the jump kick band is 105 to 125. These are the
-        /// shortest among the fighters shown.
+        /// The approach jump band is 110 to 150 and the jump kick band is 105 to 125.
         /// </summary>
         public override int JumpForKickMaxDistance
         {

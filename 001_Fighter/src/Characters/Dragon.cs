@@ -28,7 +28,7 @@ namespace Fighter.Characters
 		}
 
         /// <summary>
-        /// The highest block value among the fighters shown.
+        /// Block chance of 8, above the default 6.
         /// </summary>
         public override int BlockProbability
         {
@@ -75,7 +75,7 @@ namespace Fighter.Characters
         }
 
         /// <summary>
-        /// 50 ms to recover and 100 ms to block, the shortest intervals among the fighters shown.
+        /// 50 ms to recover and 100 ms to block.
         /// </summary>
         public override int GetRecoverInterval()
         {

@@ -140,7 +140,7 @@ namespace Fighter.Characters
         }
 
         /// <summary>
-        /// The strongest high punch impact among the fighters shown.
+        /// High punch knockback of 1.1.
         /// </summary>
         public override float HighPunchImpact
         {

@@ -27,8 +27,7 @@ namespace Fighter.Characters {
 
         #region Important
         /// <summary>
-        /// Block chance is tuned per fighter: 8 here, 6 for most fighters, 3 for RedBelt. How the
-        /// number is read depends on BasicCharacter.
+        /// Block chance is tuned per fighter: 8 here, 6 for most fighters, 3 for RedBelt.
         /// </summary>
         public override int BlockProbability {
             get {
@@ -109,8 +108,7 @@ namespace Fighter.Characters {
         }
 
         /// <summary>
-        /// Recover interval is 50 and block interval is 100, the shortest of all the fighters
-        /// shown.
+        /// Recover interval is 50 ms and block interval is 100 ms.
         /// </summary>
         public override int GetRecoverInterval() {
             return 50;

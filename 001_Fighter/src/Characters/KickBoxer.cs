@@ -130,8 +130,7 @@ namespace Fighter.Characters {
 
         #region Timing
         /// <summary>
-        /// Timings: recover is 150, block is 300 and attack delay is 200. The unit is whatever
-        /// BasicCharacter uses for these intervals.
+        /// Timings in milliseconds: recover is 150, block is 300 and attack delay is 200.
         /// </summary>
         public override int GetRecoverInterval() {
             return 150;

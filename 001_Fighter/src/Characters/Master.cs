@@ -170,7 +170,7 @@ namespace Fighter.Characters {
         }
 
         /// <summary>
-        /// Vertical adjustment of 5 for this fighter. How it is applied depends on BasicCharacter.
+        /// Vertical adjustment of 5 for this fighter, subtracted from the ground line.
         /// </summary>
         public override int GetYAdjustment() {
             return 5;

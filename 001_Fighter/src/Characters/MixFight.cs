@@ -67,8 +67,7 @@ namespace Fighter.Characters {
 
         #region Impact
         /// <summary>
-        /// High punch knockback is 1 and seat punch knockback is 0.2, the lowest impact value shown
-        /// in any fighter.
+        /// High punch knockback is 1 and seat punch knockback is 0.2.
         /// </summary>
         public override float HighPunchImpact {
             get {

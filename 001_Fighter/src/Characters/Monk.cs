@@ -82,8 +82,7 @@ namespace Fighter.Characters {
             }
         }
         /// <summary>
-        /// Seat punch band runs from 160 to 180, the farthest-reaching seat punch of all the
-        /// fighters.
+        /// Seat punch band runs from 160 to 180.
         /// </summary>
         public override int MaxSeatPunchDistance {
             get {
@@ -111,8 +110,7 @@ namespace Fighter.Characters {
 
         #region Impact
         /// <summary>
-        /// Forward punch knockback is 1.2 and seat punch knockback is 1.6, the highest impact value
-        /// shown.
+        /// Forward punch knockback is 1.2 and seat punch knockback is 1.6.
         /// </summary>
         public override float ForwardPunchImpact {
             get {

@@ -26,7 +26,7 @@ namespace Fighter.Characters {
 
         #region Important
         /// <summary>
-        /// Block chance is 3, the lowest of all the fighters.
+        /// Block chance is 3, below the default 6.
         /// </summary>
         public override int BlockProbability {
             get {
@@ -135,8 +135,7 @@ namespace Fighter.Characters {
 
         #region Timing
         /// <summary>
-        /// Recover is 300, block is 1000 and attack delay is 800, the slowest timings of all the
-        /// fighters.
+        /// Recover is 300, block is 1000 and attack delay is 800 milliseconds.
         /// </summary>
         public override int GetRecoverInterval() {
             return 300;

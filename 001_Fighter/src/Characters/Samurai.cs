@@ -6,8 +6,7 @@ namespace Fighter.Characters
 {
     /// <summary>
     /// Samurai style. Only the values below are overridden; every other stat comes from
-    /// BasicCharacter. Its forward punch band of 200–250 reaches farther than that of any other
-    /// style here.
+    /// BasicCharacter. Its forward punch band is 200–250.
     /// </summary>
     class Samurai : BasicCharacter
     {
@@ -166,8 +165,8 @@ namespace Fighter.Characters
 
 
         /// <summary>
-        /// Recover 50 and block 100 are the shortest intervals of the four styles. No attack delay
-        /// is overridden, so the base value applies.
+        /// Recover 50 and block 100 milliseconds. No attack delay is overridden, so the base value
+        /// applies.
         /// </summary>
         public override int GetRecoverInterval()
         {

@@ -111,7 +111,7 @@ namespace Fighter.Characters
             }
         }
         /// <summary>
-        /// Jump and block chances are plain integers whose scale is set by the base class.
+        /// Jump and block chances, each tested against a roll of 0 to 9.
         /// </summary>
         public override int JumpProbability
         {
@@ -139,7 +139,7 @@ namespace Fighter.Characters
             }
         }        
         /// <summary>
-        /// Recover and block intervals are measured in the base class's time units.
+        /// Recover and block intervals in milliseconds.
         /// </summary>
         public override int GetRecoverInterval()
         {

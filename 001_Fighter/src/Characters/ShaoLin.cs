@@ -5,8 +5,7 @@ using Microsoft.Xna.Framework.Graphics;
 namespace Fighter.Characters
 {
     /// <summary>
-    /// ShaoLin style: short reach and a JumpYSpeed of -0.7, the largest jump speed magnitude set on
-    /// any style here (Sumo uses -0.3).
+    /// ShaoLin style: short reach and a JumpYSpeed of -0.7, a higher jump than the default -0.6.
     /// </summary>
     class ShaoLin : BasicCharacter
     {
@@ -163,8 +162,7 @@ namespace Fighter.Characters
         }
 
         /// <summary>
-        /// The seat punch keeps 6 damage but only 0.1 impact, the lowest impact value set on any
-        /// style.
+        /// The seat punch keeps 6 damage but only 0.1 impact.
         /// </summary>
         public override float SeatPunchImpact
         {

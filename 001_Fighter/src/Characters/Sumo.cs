@@ -5,8 +5,7 @@ using Microsoft.Xna.Framework.Graphics;
 namespace Fighter.Characters
 {
     /// <summary>
-    /// Sumo style: impact overrides of 1.1 to 1.3 on most punches. It is the only style shown that
-    /// also replaces the Out state.
+    /// Sumo style: impact overrides of 1.1 to 1.3 on most punches. It also replaces the Out state.
     /// </summary>
     class Sumo : BasicCharacter
     {
@@ -61,8 +60,7 @@ namespace Fighter.Characters
 
 
         /// <summary>
-        /// The seat punch has 8 damage and 1.3 impact, both the highest seat values set on any
-        /// style.
+        /// The seat punch has 8 damage and 1.3 impact.
         /// </summary>
         public override float SeatPunchImpact
         {
@@ -135,7 +133,7 @@ namespace Fighter.Characters
         }
 
         /// <summary>
-        /// At -0.3 this is the smallest jump speed magnitude set on any style (ShaoLin uses -0.7).
+        /// At -0.3 this is a lower jump than the default -0.6.
         /// </summary>
         public override float JumpYSpeed
         {
@@ -207,7 +205,7 @@ namespace Fighter.Characters
         }
 
         /// <summary>
-        /// Recover 250 and block 500 are the longest of the four styles.
+        /// Recover 250 and block 500 milliseconds.
         /// </summary>
         public override int GetBlockInterval()
         {

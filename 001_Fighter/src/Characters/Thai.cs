@@ -5,8 +5,7 @@ using Microsoft.Xna.Framework.Graphics;
 namespace Fighter.Characters
 {
     /// <summary>
-    /// Thai style: BlockProbability 4 is the lowest here (others use 6 to 8), and its attack delay
-    /// of 700 is the longest.
+    /// Thai style: BlockProbability 4, below the default 6, and an attack delay of 700.
     /// </summary>
     class Thai : BasicCharacter
     {
@@ -76,8 +75,7 @@ namespace Fighter.Characters
         }
 
         /// <summary>
-        /// The low punch (20–90) and seat punch (20–130) reach down to 20, the closest minimum of
-        /// any style.
+        /// The low punch (20–90) and seat punch (20–130) reach down to 20.
         /// </summary>
         public override int MinLowPunchDistance
         {
